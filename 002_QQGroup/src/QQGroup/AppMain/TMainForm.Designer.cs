@@ -1,5 +1,5 @@
 using QQGroup.AppMain.MainControl;
-using RENSATRAComLibrary.Service;
+using RWXComLibrary.Service;
 using System.Collections.Generic;
 
 namespace QQGroup.AppMain {

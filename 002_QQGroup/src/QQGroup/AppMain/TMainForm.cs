@@ -16,18 +16,18 @@ using quaravel;
 using QQGroup.AppMain.SubForm;
 using quaravel.AppMain.SubWindows;
 using QQGroup.AppMain.Properties;
-using QQGroup.AppObject.Variable;
+using static QQGroup.AppObject.Variable;
 using BizQQSend.AppLogin.QR;
-using RENSATRAComLibrary.APISdk.ServiceAPI;
-using RENSATRAComLibrary.Service;
-using RENSATRAComLibrary.Enumeration;
+using RWXComLibrary.APISdk.ServiceAPI;
+using RWXComLibrary.Service;
+using RWXComLibrary.Enumeration;
 using TUserInfo = quaravel.UserCenter.TUserInfo;
 using UserTypeEnum = quaravel.UserCenter.UserTypeEnum;
-using RENSATRACom = quaravel.PubilcValue.RENSATRACom;
+using RWXCom = quaravel.PubilcValue.RWXCom;
 
 namespace QQGroup.AppMain {
     public partial class TMainForm: Form {
-        private readonly string maintitle = quaravel.PubilcValue.RENSATRACom.GetOEM("Title");
+        private readonly string maintitle = quaravel.PubilcValue.RWXCom.GetOEM("Title");
 
         /// <summary>
         /// Public so other code can reach it; KeyTopFrom_OutKeyword drives this control's search
@@ -37,10 +37,10 @@ namespace QQGroup.AppMain {
         public QQGroup.AppMain.MainControl.UserDataCollect userCollect;
         public QQGroup.AppMain.MainControl.UserQQCollect userQQCollect;
 
-        private readonly string website = quaravel.PubilcValue.RENSATRACom.GetOEM("Website");
-        private readonly string helpurl = quaravel.PubilcValue.RENSATRACom.GetOEM("helplink");
-        private readonly string announceurl = quaravel.PubilcValue.RENSATRACom.GetOEM("announcelink");
-        private readonly string adurl = quaravel.PubilcValue.RENSATRACom.GetOEM("adlink");
+        private readonly string website = quaravel.PubilcValue.RWXCom.GetOEM("Website");
+        private readonly string helpurl = quaravel.PubilcValue.RWXCom.GetOEM("helplink");
+        private readonly string announceurl = quaravel.PubilcValue.RWXCom.GetOEM("announcelink");
+        private readonly string adurl = quaravel.PubilcValue.RWXCom.GetOEM("adlink");
         private readonly ImageList imglist = new ImageList() { ImageSize = new Size(1, 17) };
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace QQGroup.AppMain {
         SubForm.TConnForm Form_LoadTip;
 
         /// <summary>
-        /// Position in RENSATRACom.Announces_NoPop for the next rotation tick; wraps to 0 at the
+        /// Position in RWXCom.Announces_NoPop for the next rotation tick; wraps to 0 at the
         /// end of the list.
         /// </summary>
         int AnnouncementIndex = 0;
@@ -162,9 +162,9 @@ namespace QQGroup.AppMain {
             menu_Help_Help.Tag = helpurl;
             // The custom button is shown only when its name setting is non-empty and its enable
             // flag is exactly "1"; otherwise it stays hidden.
-            if (!string.IsNullOrEmpty(quaravel.PubilcValue.RENSATRACom.GetOEM("custommenuname"))) {
-                toolStripButton5.Text = quaravel.PubilcValue.RENSATRACom.GetOEM("custommenuname");   //初始化推荐菜单
-                if (quaravel.PubilcValue.RENSATRACom.GetOEM("enablecustommenuname") == "1") {
+            if (!string.IsNullOrEmpty(quaravel.PubilcValue.RWXCom.GetOEM("custommenuname"))) {
+                toolStripButton5.Text = quaravel.PubilcValue.RWXCom.GetOEM("custommenuname");   //初始化推荐菜单
+                if (quaravel.PubilcValue.RWXCom.GetOEM("enablecustommenuname") == "1") {
                     toolStripButton5.Visible = true;
                 } else {
                     toolStripButton5.Visible = false;
@@ -212,7 +212,7 @@ namespace QQGroup.AppMain {
 
             // Announcement and ad rotation run only for the Mainland service location; elsewhere
             // the announcement menu item is disposed, so SetAnnouncement is never reached.
-            if (quaravel.PubilcValue.RENSATRACom.ServiceLoc == EnumerationServerLoc.Mainland) {
+            if (quaravel.PubilcValue.RWXCom.ServiceLoc == EnumerationServerLoc.Mainland) {
                 ThreadCheck = new Thread(new ThreadStart(ScrollAnnouncement));   //启动公告滚动线程
                 ThreadCheck.IsBackground = true;
                 ThreadCheck.Start();
@@ -340,16 +340,16 @@ namespace QQGroup.AppMain {
 
                 // Announcements longer than 35 characters show their first 35 followed by "...";
                 // an empty or null list shows the no-announcement text.
-                if (RENSATRACom.Announces_NoPop != null && RENSATRACom.Announces_NoPop.Count != 0) {
-                    if (RENSATRACom.Announces_NoPop[AnnouncementIndex].Context.Length > 35)
-                        Context = RENSATRACom.Announces_NoPop[AnnouncementIndex].Context.Substring(0, 35) + "...";
+                if (RWXCom.Announces_NoPop != null && RWXCom.Announces_NoPop.Count != 0) {
+                    if (RWXCom.Announces_NoPop[AnnouncementIndex].Context.Length > 35)
+                        Context = RWXCom.Announces_NoPop[AnnouncementIndex].Context.Substring(0, 35) + "...";
                     else
-                        Context = RENSATRACom.Announces_NoPop[AnnouncementIndex].Context;
+                        Context = RWXCom.Announces_NoPop[AnnouncementIndex].Context;
 
-                    SetAnnouncement("公告：" + Context, RENSATRACom.Announces_NoPop[AnnouncementIndex].Url);
+                    SetAnnouncement("公告：" + Context, RWXCom.Announces_NoPop[AnnouncementIndex].Url);
 
                     AnnouncementIndex++;
-                    if (AnnouncementIndex >= RENSATRACom.Announces_NoPop.Count) AnnouncementIndex = 0;
+                    if (AnnouncementIndex >= RWXCom.Announces_NoPop.Count) AnnouncementIndex = 0;
                 } else {
                     SetAnnouncement("公告：暂无公告", "");
                 }
@@ -401,18 +401,18 @@ namespace QQGroup.AppMain {
             ShowAdTip();
             // Loads a counting page with a fixed id and the brand setting into the hidden browser
             // control.
-            WebCount.Navigate("http://backend.example/ipcount.php?softid=" + 10 + "&from=" + quaravel.PubilcValue.RENSATRACom.GetOEM("brandi"));
-            if (quaravel.PubilcValue.RENSATRACom.ServiceLoc == EnumerationServerLoc.Mainland) {
+            WebCount.Navigate("http://backend.example/ipcount.php?softid=" + 10 + "&from=" + quaravel.PubilcValue.RWXCom.GetOEM("brandi"));
+            if (quaravel.PubilcValue.RWXCom.ServiceLoc == EnumerationServerLoc.Mainland) {
                 // Res\AnnContent.txt remembers the last popup text shown. If any popup item equals
                 // it, the prompt is scheduled after 20 s and no popup appears. Otherwise each
                 // differing item encountered is written in turn, so the file ends with the last
                 // one, and item 0 pops up with a 3-minute prompt delay.
-                if (RENSATRACom.Announce_Pop != null && RENSATRACom.Announce_Pop.Count > 0) {
+                if (RWXCom.Announce_Pop != null && RWXCom.Announce_Pop.Count > 0) {
                     //检测公告内容，确定还有没有新内容
                     string starupPath = Application.StartupPath + "\\Res\\AnnContent.txt";
                     if (System.IO.File.Exists(starupPath)) {
                         string context = System.IO.File.ReadAllText(starupPath);
-                        foreach (var item in RENSATRACom.Announce_Pop) {
+                        foreach (var item in RWXCom.Announce_Pop) {
                             if (!item.Context.Equals(context)) {
                                 System.IO.File.WriteAllText(starupPath, item.Context);
                             } else {
@@ -422,10 +422,10 @@ namespace QQGroup.AppMain {
                         }
                     } else {
                         // First run with no file: item 0 is recorded and then shown below.
-                        System.IO.File.WriteAllText(starupPath, RENSATRACom.Announce_Pop[0].Context);
+                        System.IO.File.WriteAllText(starupPath, RWXCom.Announce_Pop[0].Context);
                     }
 
-                    AnnounceItem ai = RENSATRACom.Announce_Pop[0];
+                    AnnounceItem ai = RWXCom.Announce_Pop[0];
                     string text = ai.Context + "\r\n";
                     string url = ai.Url;
                     QQGroup.AppMain.SubForm.TAnnouncEment t_Announcement = new SubForm.TAnnouncEment(text, url);
@@ -700,8 +700,8 @@ namespace QQGroup.AppMain {
                 case 5:
                     // Passes the custom menu name as the window's caption text together with the
                     // ad link setting.
-                    TProducts t_p = new TProducts(quaravel.PubilcValue.RENSATRACom.GetOEM("custommenuname"),
-                        quaravel.PubilcValue.RENSATRACom.GetOEM("AdLink"));
+                    TProducts t_p = new TProducts(quaravel.PubilcValue.RWXCom.GetOEM("custommenuname"),
+                        quaravel.PubilcValue.RWXCom.GetOEM("AdLink"));
                     t_p.Show();
                     break;
                 case 6:
@@ -747,23 +747,23 @@ namespace QQGroup.AppMain {
             try {
                 // For non-Test users, fetches a login serial and opens the user center in the
                 // browser with it and the user name; any failure is ignored.
-                if (quaravel.PubilcValue.RENSATRACom.UserName != "Test") {
-                    var ret = AccountValidateUtil.GetLoginSN(quaravel.PubilcValue.RENSATRACom.UserName, quaravel.PubilcValue.RENSATRACom.Password);
-                    System.Diagnostics.Process.Start(string.Format("http://backend.example/index.php?m=home&c=login&a=loginbysn&loginsn={0}&username={1}", ret.LoginSN, quaravel.PubilcValue.RENSATRACom.UserName));
+                if (quaravel.PubilcValue.RWXCom.UserName != "Test") {
+                    var ret = AccountValidateUtil.GetLoginSN(quaravel.PubilcValue.RWXCom.UserName, quaravel.PubilcValue.RWXCom.Password);
+                    System.Diagnostics.Process.Start(string.Format("http://backend.example/index.php?m=home&c=login&a=loginbysn&loginsn={0}&username={1}", ret.LoginSN, quaravel.PubilcValue.RWXCom.UserName));
                 }
             } catch {
             }
         }
 
         /// <summary>
-        /// Lists are rebuilt from RENSATRACom.AdInfoList; AdLocation "1" goes to the first slot and
+        /// Lists are rebuilt from RWXCom.AdInfoList; AdLocation "1" goes to the first slot and
         /// any other value to the second.
         /// </summary>
         private void ShowAdTip() {
             lstAd1 = new List<AdInfo>();
             lstAd2 = new List<AdInfo>();
-            if (RENSATRACom.AdInfoList != null && RENSATRACom.AdInfoList.Count > 0) {
-                foreach (var item in RENSATRACom.AdInfoList) {
+            if (RWXCom.AdInfoList != null && RWXCom.AdInfoList.Count > 0) {
+                foreach (var item in RWXCom.AdInfoList) {
                     if (item.AdLocation == "1") {
                         lstAd1.Add(item);
                     } else {

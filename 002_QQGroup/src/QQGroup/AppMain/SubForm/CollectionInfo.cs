@@ -4,7 +4,7 @@
  */
 using System.Windows.Forms;
 using quaravel.WeChat.Core;
-using quaravel.UserCenter;
+using static quaravel.UserCenter;
 using quaravel;
 using System.Security.Cryptography;
 

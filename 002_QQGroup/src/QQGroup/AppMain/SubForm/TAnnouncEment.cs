@@ -18,7 +18,7 @@ namespace QQGroup.AppMain.SubForm
         public TAnnouncEment(string Mag, string Url, string sCaptcha)
         {
             InitializeComponent();
-            pictureBox1.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\Res\\Image\\dsilggdX1.png");
+            pictureBox1.Image = Image.FromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Res", "Image", "dsilggdX1.png"));
             label2.Text = string.Format("{0}　V{1:N1}",quaravel.PubilcValue.RWXCom.GetOEM("Title"), 7.5f);
             m_Message = Mag;
             IsQR = true;
@@ -28,7 +28,7 @@ namespace QQGroup.AppMain.SubForm
         public TAnnouncEment(string Mag, string Url)
         {
             InitializeComponent();
-            pictureBox1.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\Res\\Image\\dsilggdX1.png");
+            pictureBox1.Image = Image.FromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Res", "Image", "dsilggdX1.png"));
             label2.Text = string.Format("{0}　V{1:N1}",quaravel.PubilcValue.RWXCom.GetOEM("Title"), 7.5f);
             m_Message = Mag;
             m_Url = Url;
@@ -59,12 +59,12 @@ namespace QQGroup.AppMain.SubForm
         private void pictureBox1_MouseMove(object sender, MouseEventArgs e)
         {
             // Hovering swaps in the second button image; MouseLeave restores the first.
-            pictureBox1.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\Res\\Image\\dsilggdX2.png");
+            pictureBox1.Image = Image.FromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Res", "Image", "dsilggdX2.png"));
         }
 
         private void pictureBox1_MouseLeave(object sender, EventArgs e)
         {
-            pictureBox1.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\Res\\Image\\dsilggdX1.png");
+            pictureBox1.Image = Image.FromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Res", "Image", "dsilggdX1.png"));
         }
 
         private void timer1_Tick(object sender, EventArgs e)

@@ -8,9 +8,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using QQGroup.DataStructure;
 using ClassLibrary1;
-using DotNet4.Utilities.UtilityHelper;
 using System.Security.Cryptography;
 
 
