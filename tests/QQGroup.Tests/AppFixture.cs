@@ -50,6 +50,8 @@ namespace QQGroup.Tests
                 System.Threading.Thread.Sleep(100);
             Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\BizQQSend", false);
             Microsoft.VisualBasic.Interaction.SaveSetting("bujiaqun", "userinfo", "bujiaqun", "");
+            // The daily QR prompt waits on a thread of its own; only the test of it lets it start.
+            BizQQSend.AppLogin.QR.RegUnit.SaveSetting("announcement", DateTime.Now.ToString("yyyy-MM-dd"));
         }
 
         public void Dispose()
@@ -109,8 +111,9 @@ namespace QQGroup.Tests
         public static readonly Action<Form> Close = f => f.Close();
 
         /// <summary>
-        /// Runs the action; each window that it opens goes in turn to the next handler, and a
-        /// message box left over gets OK. Returns the texts of the message boxes, in order.
+        /// Runs the action; each modal window that it opens goes in turn to the next handler (called
+        /// after the timer's tick, so a handler may open windows itself), and a message box left
+        /// over gets OK. Returns the texts of the message boxes, in order.
         /// </summary>
         public static List<string> Run(Action Act, params Action<Form>[] Handlers)
         {
@@ -122,15 +125,14 @@ namespace QQGroup.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (seen.Contains(f) || !f.Visible)
+                    if (seen.Contains(f) || !f.Visible || !f.Modal)
                         continue;
                     seen.Add(f);
                     if (IsMessageBox(f))
                         texts.Add(MessageText(f));
-                    if (queue.Count > 0)
-                        queue.Dequeue()(f);
-                    else if (IsMessageBox(f))
-                        Ok(f);
+                    Action<Form> handler = queue.Count > 0 ? queue.Dequeue() : IsMessageBox(f) ? Ok : null;
+                    if (handler != null)
+                        f.BeginInvoke(new Action(() => handler(f)));
                 }
             };
             timer.Start();

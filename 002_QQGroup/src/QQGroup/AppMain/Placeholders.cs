@@ -21,32 +21,3 @@ namespace QQGroup.AppMain.MainControl
     public class UserQQCollect : UserControl { public UserQQCollect(UserCenter.TUserInfo u) { } }
     // [/issue5]
 }
-namespace quaravel.WeChat.Core.Util
-{
-    // [issue6]
-    public struct RECT { public int Left, Top, Right, Bottom; }
-    public struct POINTAPI { public int X, Y; }
-    public static class User32
-    {
-        public static bool IsWindow(System.IntPtr h) { return false; }
-        public static bool GetWindowRect(System.IntPtr h, out RECT r) { r = new RECT(); return false; }
-        public static bool GetClientRect(System.IntPtr h, out RECT r) { r = new RECT(); return false; }
-        public static bool ClientToScreen(System.IntPtr h, ref POINTAPI p) { return false; }
-        public static System.IntPtr GetWindowDC(System.IntPtr h) { return System.IntPtr.Zero; }
-        public static bool SetWindowPos(System.IntPtr h, int a, int x, int y, int cx, int cy, int f) { return false; }
-        public static System.IntPtr GetNextWindow(System.IntPtr h, int c) { return System.IntPtr.Zero; }
-        public static System.IntPtr GetForegroundWindow() { return System.IntPtr.Zero; }
-        public static bool ShowWindow(System.IntPtr h, int c) { return false; }
-    }
-    public static class GDI32
-    {
-        public static System.IntPtr CreateDC(string a, string b, string c, System.IntPtr d) { return System.IntPtr.Zero; }
-        public static System.IntPtr CreateCompatibleDC(System.IntPtr h) { return System.IntPtr.Zero; }
-        public static System.IntPtr CreateCompatibleBitmap(System.IntPtr h, int w, int hh) { return System.IntPtr.Zero; }
-        public static System.IntPtr SelectObject(System.IntPtr a, System.IntPtr b) { return System.IntPtr.Zero; }
-        public static bool BitBlt(System.IntPtr a, int x, int y, int w, int h, System.IntPtr s, int sx, int sy, int r) { return false; }
-        public static bool DeleteDC(System.IntPtr h) { return false; }
-        public static bool DeleteObject(System.IntPtr h) { return false; }
-    }
-    // [/issue6]
-}
