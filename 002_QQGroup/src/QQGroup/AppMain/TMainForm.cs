@@ -123,6 +123,8 @@ namespace QQGroup.AppMain {
             // controls.
             userData = new MainControl.UserDataBase(this, LoginUser);
             this.panelData.Controls.Add(userData);
+            userData.Group_tsm_Export.Click += Group_tsm_Export_Click;
+            userData.Group_tsm_EditExportFormat.Click += Group_tsm_EditExportFormat_Click;
 
             userCollect = new MainControl.UserDataCollect(LoginUser);
             panelCollect.Controls.Add(userCollect);
@@ -603,6 +605,14 @@ namespace QQGroup.AppMain {
                 if (string.IsNullOrEmpty(GlobalSettings.Group_Text_Format))
                     return;
             }
+            using (SaveFileDialog dlg = new SaveFileDialog() { Filter = "文本文件(*.txt)|*.txt" }) {
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                List<string> lines = new List<string>();
+                foreach (var g in userData.Groups)
+                    lines.Add(GlobalSettings.Group_Text_Format.Replace("{G}", g.GroupNum.ToString()).Replace("{N}", g.Name).Replace("{I}", g.Info));
+                System.IO.File.WriteAllLines(dlg.FileName, lines);
+            }
         }
         /// <summary>
         /// 获取此QQ群所在的表
@@ -749,7 +759,7 @@ namespace QQGroup.AppMain {
                 // browser with it and the user name; any failure is ignored.
                 if (quaravel.PubilcValue.RWXCom.UserName != "Test") {
                     var ret = AccountValidateUtil.GetLoginSN(quaravel.PubilcValue.RWXCom.UserName, quaravel.PubilcValue.RWXCom.Password);
-                    System.Diagnostics.Process.Start(string.Format("http://backend.example/index.php?m=home&c=login&a=loginbysn&loginsn={0}&username={1}", ret.LoginSN, quaravel.PubilcValue.RWXCom.UserName));
+                    NetWork.OpenLink(string.Format("http://backend.example/index.php?m=home&c=login&a=loginbysn&loginsn={0}&username={1}", ret.LoginSN, quaravel.PubilcValue.RWXCom.UserName));
                 }
             } catch {
             }

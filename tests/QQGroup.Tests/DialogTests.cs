@@ -1,0 +1,130 @@
+/*
+ * The main window's dialogs, opened the way TMainForm opens them: the loading tip, the complaints
+ * box, the keyword ranking and the three export-format editors. (The tutorial is only an embedded
+ * browser, which shows nothing under Mono.)
+ */
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using QQGroup.AppMain.SubForm;
+using QQGroup.AppObject;
+using Xunit;
+
+namespace QQGroup.Tests
+{
+    [Collection("App")]
+    public class DialogTests
+    {
+        static T Ctl<T>(Form F, string Name) where T : Control
+        {
+            return (T)F.Controls.Find(Name, true).Single();
+        }
+
+        [Fact]
+        public void LoadingTip_PaintsEachMessageAtOnce()
+        {
+            using (TConnForm tip = new TConnForm())
+            {
+                tip.Show();
+                Label text = Ctl<Label>(tip, "lbl_Tip");
+                string painted = null;
+                text.Paint += (s, e) => painted = text.Text;
+                tip.SetForm("正在加载分组数据");
+                Assert.Equal("正在加载分组数据", painted);
+            }
+        }
+
+        [Fact]
+        public void Complaints_RefusesEmptyText_SendsAndRecordsTheRest()
+        {
+            string log = Path.Combine(AppFixture.Dir, "stubs", "complaints.log");
+            string user = quaravel.PubilcValue.RWXCom.UserName;
+            quaravel.PubilcValue.RWXCom.UserName = "demo";
+            try
+            {
+                // The clicks run after the handler returns, so Ui.Run's timer can answer the
+                // message boxes that they open.
+                var texts = Ui.Run(() => { using (TComplaints t = new TComplaints()) t.ShowDialog(); }, f => f.BeginInvoke(new Action(() =>
+                {
+                    Button send = Ctl<Button>(f, "btn_Send");
+                    send.PerformClick();
+                    Ctl<TextBox>(f, "txt_Content").Text = "搜索太慢\n请改进\\\"";
+                    send.PerformClick();
+                })));
+                Assert.Equal(new[] { "请输入您的投诉或建议内容。", "提交成功，感谢您的反馈！" }, texts);
+                Assert.Equal("{\"username\":\"demo\",\"content\":\"搜索太慢\\u000a请改进\\\\\\\"\"}", File.ReadLines(log).Last());
+            }
+            finally
+            {
+                quaravel.PubilcValue.RWXCom.UserName = user;
+            }
+        }
+
+        [Fact]
+        public void KeywordTop_RaisesTheChosenKeyword_MostSearchedFirst()
+        {
+            string chosen = null;
+            using (TKeywordTop top = new TKeywordTop())
+            {
+                top.OutKeyword += k => chosen = k;
+                top.Show();
+                Button search = Ctl<Button>(top, "btn_Search");
+                Assert.Equal(new[] { "请先选择一个关键词。" }, Ui.Run(() => search.PerformClick()));
+                Assert.Null(chosen);
+                Ctl<ListView>(top, "lv_Keyword").Items[0].Selected = true;
+                search.PerformClick();
+                Assert.Equal("淘宝客", chosen);
+            }
+        }
+
+        [Theory]
+        [InlineData(typeof(TOutputEdit_Group), "{G}{N}{I}", "100001中国移动移动客服群")]
+        [InlineData(typeof(TOutputEdit_QQ), "{Q}{M}{G}", "123456移动客服100001")]
+        [InlineData(typeof(TOutputEdit_Coll), "{G}{N}{I}", "100001中国移动移动客服群")]
+        public void Editor_InsertsVariables_OkKeepsAcrossRestart_CancelDoesNot(Type Editor, string Format, string Preview)
+        {
+            string[] files = { Path.Combine(AppFixture.Dir, "Data", "Setting.cfg"), Path.Combine(AppFixture.Dir, "Data", "SettingColl.xml") };
+            byte[][] saved = files.Select(f => File.Exists(f) ? File.ReadAllBytes(f) : null).ToArray();
+            Variable.TGlobalSettings settings = Variable.GlobalSettings;
+            try
+            {
+                string preview = null;
+                Open(Editor, f =>
+                {
+                    Ctl<TextBox>(f, "txt_Format").Text = "";
+                    foreach (Button b in f.Controls.OfType<Button>().Where(b => b.Tag != null))
+                        b.PerformClick();
+                    preview = Ctl<TextBox>(f, "txt_Preview").Text;
+                    Ctl<Button>(f, "btn_OK").PerformClick();
+                });
+                Assert.Equal(Preview, preview);
+                // Each reopening follows a restart, which reads the settings file again.
+                Variable.GlobalSettings = new Variable.TGlobalSettings(Variable.DataDir + "Setting.cfg");
+                Assert.Equal(Format, Open(Editor, f =>
+                {
+                    Ctl<TextBox>(f, "txt_Format").Text = "{G}";
+                    Ctl<Button>(f, "btn_Cancel").PerformClick();
+                }));
+                Variable.GlobalSettings = new Variable.TGlobalSettings(Variable.DataDir + "Setting.cfg");
+                Assert.Equal(Format, Open(Editor, Ui.Close));
+            }
+            finally
+            {
+                Variable.GlobalSettings = settings;
+                for (int i = 0; i < files.Length; i++)
+                    if (saved[i] == null) File.Delete(files[i]);
+                    else File.WriteAllBytes(files[i], saved[i]);
+            }
+        }
+
+        /// <summary>Opens the editor as TMainForm does and returns the format it shows.</summary>
+        static string Open(Type Editor, Action<Form> Act)
+        {
+            string shown = null;
+            Ui.Run(() => { using (Form f = (Form)Activator.CreateInstance(Editor)) f.ShowDialog(); },
+                f => { shown = Ctl<TextBox>(f, "txt_Format").Text; Act(f); });
+            return shown;
+        }
+    }
+}
