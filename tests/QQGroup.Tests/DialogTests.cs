@@ -62,19 +62,29 @@ namespace QQGroup.Tests
         }
 
         [Fact]
-        public void KeywordTop_RaisesTheChosenKeyword_MostSearchedFirst()
+        public void KeywordTop_ChosenKeywordStartsTheBigDataSearch_OrIsRefusedWhileOneRuns()
         {
-            string chosen = null;
-            using (TKeywordTop top = new TKeywordTop())
+            var main = MainFormTests.Open("demo", "123456");
+            try
             {
-                top.OutKeyword += k => chosen = k;
-                top.Show();
+                MainFormTests.Field<ToolStripMenuItem>(main, "menu_Top").PerformClick();
+                TKeywordTop top = Application.OpenForms.OfType<TKeywordTop>().Single();
+                ListView list = Ctl<ListView>(top, "lv_Keyword");
                 Button search = Ctl<Button>(top, "btn_Search");
-                Assert.Equal(new[] { "请先选择一个关键词。" }, Ui.Run(() => search.PerformClick()));
-                Assert.Null(chosen);
-                Ctl<ListView>(top, "lv_Keyword").Items[0].Selected = true;
-                search.PerformClick();
-                Assert.Equal("淘宝客", chosen);
+                Assert.Equal("淘宝客", list.Items[0].SubItems[1].Text);
+                Assert.Equal(new[] { "请先选择一个关键词。" }, Ui.Run(search.PerformClick));
+
+                list.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "微商").Selected = true;
+                var texts = Ui.Run(() => { search.PerformClick(); search.PerformClick(); });
+                Assert.Equal(new[] { "正在进行其他任务，请稍后再试。" }, texts);
+                Assert.Equal("微商", main.userData.Group_txt_KeyWord.Text);
+                Assert.True(Ui.WaitFor(() => main.userData.Group_btn_StartSearch.Enabled));
+                Assert.Equal("微商营销联盟", Ctl<ListView>(main, "Group_lsv_Group").Items[0].SubItems[2].Text);
+                top.Close();
+            }
+            finally
+            {
+                MainFormTests.CloseMain(main);
             }
         }
 
