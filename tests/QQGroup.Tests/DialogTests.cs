@@ -128,6 +128,37 @@ namespace QQGroup.Tests
             }
         }
 
+        [Fact]
+        public void QQGroupEditor_InsertsVariables_OkKeepsFormatAndMailFlag()
+        {
+            string file = Path.Combine(AppFixture.Dir, "Data", "SettingQQ.xml");
+            byte[] saved = File.ReadAllBytes(file);
+            try
+            {
+                string preview = null;
+                string[] shown = null;
+                Ui.Run(() => { using (var f = new TOutputEdit_QQGroup()) f.ShowDialog(); }, f =>
+                {
+                    Ctl<Button>(f, "Text_btn_InsertVar_Group").PerformClick();
+                    Ctl<Button>(f, "Text_btn_InsertVar_QQ").PerformClick();
+                    Ctl<CheckBox>(f, "chk_Eamil").Checked = true;
+                    preview = Ctl<TextBox>(f, "Text_txt_Preview").Text;
+                    Ctl<Button>(f, "btn_OK").PerformClick();
+                });
+                Ui.Run(() => { using (var f = new TOutputEdit_QQGroup()) f.ShowDialog(); }, f =>
+                {
+                    shown = new[] { Ctl<TextBox>(f, "Text_txt_FormatText").Text, Ctl<CheckBox>(f, "chk_Eamil").Checked.ToString() };
+                    f.Close();
+                });
+                Assert.Equal("100001123456", preview);
+                Assert.Equal(new[] { "{G}{Q}", "True" }, shown);
+            }
+            finally
+            {
+                File.WriteAllBytes(file, saved);
+            }
+        }
+
         /// <summary>Opens the editor as TMainForm does and returns the format it shows.</summary>
         static string Open(Type Editor, Action<Form> Act)
         {

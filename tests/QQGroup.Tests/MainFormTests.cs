@@ -18,10 +18,10 @@ namespace QQGroup.Tests
         const string Pop = "年终优惠：购买一年送半年";
         static readonly string AnnContent = Path.Combine(AppFixture.Dir, "Res", "AnnContent.txt");
 
-        public static T Field<T>(object O, string Name) =>
+        internal static T Field<T>(object O, string Name) =>
             (T)O.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(O);
 
-        public static TMainForm Open(string User, string Pwd, Action<UserCenter.TUserInfo> Change = null)
+        internal static TMainForm Open(string User, string Pwd, Action<UserCenter.TUserInfo> Change = null)
         {
             foreach (var popup in Application.OpenForms.OfType<TAnnouncEment>().ToList())
                 popup.Dispose();
@@ -33,7 +33,7 @@ namespace QQGroup.Tests
             return main;
         }
 
-        public static void CloseMain(TMainForm Main)
+        internal static void CloseMain(TMainForm Main)
         {
             if (!Main.IsDisposed)
                 Ui.Run(() => Main.Close(), Ui.Yes);
@@ -138,27 +138,32 @@ namespace QQGroup.Tests
             Assert.Equal("demo", Field<UserCenter.TUserInfo>(main, "LoginUser").UserName);
             CloseMain(main);
 
+            // Application.Exit closes the forms from the checking thread and leaves Mono's windowing
+            // unusable, so this part runs in an application domain of its own.
+            AppDomain domain = AppDomain.CreateDomain("exit", null, AppDomain.CurrentDomain.SetupInformation);
             string accounts = Path.Combine(AppFixture.StubData, "accounts.txt");
             string saved = File.ReadAllText(accounts);
             try
             {
-                // Application.Exit closes the open forms in turn: the main window, left alone, sees it
-                // and stops it, so that the test host goes on.
-                foreach (var other in Application.OpenForms.Cast<Form>().ToList())
-                    other.Dispose();
-                main = Open("demo", "123456");
-                bool exiting = false;
-                main.FormClosing += (s, e) => e.Cancel = exiting = e.CloseReason == CloseReason.ApplicationExitCall;
-                File.WriteAllText(accounts, saved.Replace("demo\t123456", "demo\tchanged"));
-                var texts = Ui.Run(() => Ui.WaitFor(() => exiting, 35000));
-                Assert.Equal("您的登录密码可能被修改或不正确，您被迫下线！如有疑问请与在线客服联系！", texts.Single());
-                Assert.True(exiting);
+                domain.DoCallBack(ForcedLogout);
+                Assert.Equal("您的登录密码可能被修改或不正确，您被迫下线！如有疑问请与在线客服联系！", domain.GetData("message"));
+                Assert.Equal(true, domain.GetData("exited"));
             }
             finally
             {
                 File.WriteAllText(accounts, saved);
-                CloseMain(main);
+                AppDomain.Unload(domain);
             }
+        }
+
+        static void ForcedLogout()
+        {
+            string accounts = Path.Combine(AppFixture.StubData, "accounts.txt");
+            var main = Open("demo", "123456");
+            File.WriteAllText(accounts, File.ReadAllText(accounts).Replace("demo\t123456", "demo\tchanged"));
+            var texts = Ui.Run(() => Ui.WaitFor(() => main.IsDisposed, 35000));
+            AppDomain.CurrentDomain.SetData("message", texts.FirstOrDefault());
+            AppDomain.CurrentDomain.SetData("exited", main.IsDisposed);
         }
 
         [Fact]
