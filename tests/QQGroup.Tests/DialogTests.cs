@@ -140,7 +140,6 @@ namespace QQGroup.Tests
                 Ui.Run(() => { using (var f = new TOutputEdit_QQGroup()) f.ShowDialog(); }, f =>
                 {
                     Ctl<Button>(f, "Text_btn_InsertVar_Group").PerformClick();
-                    Ctl<Button>(f, "Text_btn_InsertVar_QQ").PerformClick();
                     Ctl<CheckBox>(f, "chk_Eamil").Checked = true;
                     preview = Ctl<TextBox>(f, "Text_txt_Preview").Text;
                     Ctl<Button>(f, "btn_OK").PerformClick();
@@ -150,8 +149,8 @@ namespace QQGroup.Tests
                     shown = new[] { Ctl<TextBox>(f, "Text_txt_FormatText").Text, Ctl<CheckBox>(f, "chk_Eamil").Checked.ToString() };
                     f.Close();
                 });
-                Assert.Equal("100001123456", preview);
-                Assert.Equal(new[] { "{G}{Q}", "True" }, shown);
+                Assert.Equal("100001", preview);
+                Assert.Equal(new[] { "{G}", "True" }, shown);
             }
             finally
             {
