@@ -84,7 +84,7 @@ namespace QQGroup.Tests
             }
             finally
             {
-                MainFormTests.CloseMain(main);
+                MainFormTests.PutAway(main);
             }
         }
 

@@ -33,10 +33,15 @@ namespace QQGroup.Tests
             return main;
         }
 
-        internal static void CloseMain(TMainForm Main)
+        /// <summary>
+        /// Hides a main window instead of closing it: its threads run on (in the program the
+        /// process ends with the window), and on a closed window they make Mono's windowing fail.
+        /// Its expiry check is stopped, so that no message of it comes later.
+        /// </summary>
+        internal static void PutAway(TMainForm Main)
         {
-            if (!Main.IsDisposed)
-                Ui.Run(() => Main.Close(), Ui.Yes);
+            Main.GetType().GetField("DisableShow", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Main, true);
+            Main.Hide();
             foreach (var popup in Application.OpenForms.OfType<TAnnouncEment>().ToList())
                 popup.Dispose();
         }
@@ -55,6 +60,11 @@ namespace QQGroup.Tests
 
         [Fact]
         public void MainWindow_ShowsAccountOemAdsAndPopup_AndAsksBeforeClosing()
+        {
+            Ui.InOwnDomain(MainWindowJobs);
+        }
+
+        static void MainWindowJobs()
         {
             File.Delete(AnnContent);
             File.Delete(AppFixture.ExplorerLog);
@@ -104,7 +114,7 @@ namespace QQGroup.Tests
             Assert.Equal("marketing...[用户中心]", Field<ToolStripStatusLabel>(main, "status_UserName").Text);
             var texts = Ui.Run(() => Field<ToolStripMenuItem>(main, "MenuDisclaimer").PerformClick());
             Assert.Contains("免责声明", texts.Single());
-            CloseMain(main);
+            PutAway(main);
 
             File.Delete(AppFixture.ExplorerLog);
             main = Open("Test", "Test");
@@ -112,7 +122,7 @@ namespace QQGroup.Tests
             ClickItem(Field<ToolStripStatusLabel>(main, "status_UserName"));
             Ui.Pump(500);
             Assert.False(File.Exists(AppFixture.ExplorerLog));
-            CloseMain(main);
+            PutAway(main);
         }
 
         [Fact]
@@ -126,7 +136,7 @@ namespace QQGroup.Tests
             });
             Assert.Equal(new[] { "您的使用时间已到，将禁用搜索和导出功能。\n请联系客服续费。" }, texts);
             Assert.Equal(UserCenter.UserTypeEnum.FreeUser, Field<UserCenter.TUserInfo>(main, "LoginUser").UserType);
-            CloseMain(main);
+            PutAway(main);
         }
 
         [Fact]
@@ -136,34 +146,29 @@ namespace QQGroup.Tests
             var main = Open("demo", "123456", u => UserCenter.Out(lost = u.uid));
             Assert.True(Ui.WaitFor(() => Field<UserCenter.TUserInfo>(main, "LoginUser").uid != lost));
             Assert.Equal("demo", Field<UserCenter.TUserInfo>(main, "LoginUser").UserName);
-            CloseMain(main);
+            PutAway(main);
 
             // Application.Exit closes the forms from the checking thread and leaves Mono's windowing
             // unusable, so this part runs in an application domain of its own.
-            AppDomain domain = AppDomain.CreateDomain("exit", null, AppDomain.CurrentDomain.SetupInformation);
-            string accounts = Path.Combine(AppFixture.StubData, "accounts.txt");
-            string saved = File.ReadAllText(accounts);
-            try
-            {
-                domain.DoCallBack(ForcedLogout);
-                Assert.Equal("您的登录密码可能被修改或不正确，您被迫下线！如有疑问请与在线客服联系！", domain.GetData("message"));
-                Assert.Equal(true, domain.GetData("exited"));
-            }
-            finally
-            {
-                File.WriteAllText(accounts, saved);
-                AppDomain.Unload(domain);
-            }
+            Ui.InOwnDomain(ForcedLogout);
         }
 
         static void ForcedLogout()
         {
             string accounts = Path.Combine(AppFixture.StubData, "accounts.txt");
-            var main = Open("demo", "123456");
-            File.WriteAllText(accounts, File.ReadAllText(accounts).Replace("demo\t123456", "demo\tchanged"));
-            var texts = Ui.Run(() => Ui.WaitFor(() => main.IsDisposed, 35000));
-            AppDomain.CurrentDomain.SetData("message", texts.FirstOrDefault());
-            AppDomain.CurrentDomain.SetData("exited", main.IsDisposed);
+            string saved = File.ReadAllText(accounts);
+            try
+            {
+                var main = Open("demo", "123456");
+                File.WriteAllText(accounts, saved.Replace("demo\t123456", "demo\tchanged"));
+                var texts = Ui.Run(() => Ui.WaitFor(() => main.IsDisposed, 35000));
+                Assert.Equal("您的登录密码可能被修改或不正确，您被迫下线！如有疑问请与在线客服联系！", texts.Single());
+                Assert.True(main.IsDisposed);
+            }
+            finally
+            {
+                File.WriteAllText(accounts, saved);
+            }
         }
 
         [Fact]
@@ -187,7 +192,7 @@ namespace QQGroup.Tests
             finally
             {
                 RegUnit.SaveSetting("announcement", DateTime.Now.ToString("yyyy-MM-dd"));
-                CloseMain(main);
+                PutAway(main);
             }
         }
 

@@ -37,7 +37,7 @@ namespace QQGroup.Tests
 
         public void Dispose()
         {
-            Ui.Run(Main.Close, Ui.Yes);
+            MainFormTests.PutAway(Main);
             if (SavedAnn == null)
                 File.Delete(AnnFile);
             else
