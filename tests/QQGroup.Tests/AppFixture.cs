@@ -94,37 +94,6 @@ namespace QQGroup.Tests
             WaitFor(() => false, Ms);
         }
 
-        /// <summary>
-        /// Runs a static test body in an application domain of its own, unloaded afterwards with
-        /// the threads that the body left running; a failure comes back with its whole text.
-        /// </summary>
-        public static void InOwnDomain(CrossAppDomainDelegate Body)
-        {
-            AppDomain domain = AppDomain.CreateDomain("own", null, AppDomain.CurrentDomain.SetupInformation);
-            try
-            {
-                domain.SetData("body", Body);
-                domain.DoCallBack(RunBody);
-                Assert.Null(domain.GetData("error"));
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
-        }
-
-        static void RunBody()
-        {
-            try
-            {
-                ((CrossAppDomainDelegate)AppDomain.CurrentDomain.GetData("body"))();
-            }
-            catch (Exception e)
-            {
-                AppDomain.CurrentDomain.SetData("error", e.ToString());
-            }
-        }
-
         public static string MessageText(Form Box)
         {
             var field = Box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);

@@ -61,11 +61,6 @@ namespace QQGroup.Tests
         [Fact]
         public void MainWindow_ShowsAccountOemAdsAndPopup_AndAsksBeforeClosing()
         {
-            Ui.InOwnDomain(MainWindowJobs);
-        }
-
-        static void MainWindowJobs()
-        {
             File.Delete(AnnContent);
             File.Delete(AppFixture.ExplorerLog);
             var main = Open("demo", "123456");
@@ -148,26 +143,30 @@ namespace QQGroup.Tests
             Assert.Equal("demo", Field<UserCenter.TUserInfo>(main, "LoginUser").UserName);
             PutAway(main);
 
-            // Application.Exit closes the forms from the checking thread and leaves Mono's windowing
-            // unusable, so this part runs in an application domain of its own.
-            Ui.InOwnDomain(ForcedLogout);
-        }
-
-        static void ForcedLogout()
-        {
+            // Application.Exit, called from the checking thread, would close the forms from there and
+            // leave Mono's windowing unusable for the tests after it: every open form stops it, and
+            // the test sees that it was asked for.
+            bool exiting = false;
+            FormClosingEventHandler stop = (s, e) => e.Cancel = exiting |= e.CloseReason == CloseReason.ApplicationExitCall;
             string accounts = Path.Combine(AppFixture.StubData, "accounts.txt");
             string saved = File.ReadAllText(accounts);
             try
             {
-                var main = Open("demo", "123456");
-                File.WriteAllText(accounts, saved.Replace("demo\t123456", "demo\tchanged"));
-                var texts = Ui.Run(() => Ui.WaitFor(() => main.IsDisposed, 35000));
+                // An account of its own, so that the other tests' windows, still checking, go on.
+                main = Open("shop_owner", "shop888");
+                foreach (Form f in Application.OpenForms)
+                    f.FormClosing += stop;
+                File.WriteAllText(accounts, saved.Replace("shop_owner\tshop888", "shop_owner\tchanged"));
+                var texts = Ui.Run(() => Ui.WaitFor(() => exiting, 35000));
                 Assert.Equal("您的登录密码可能被修改或不正确，您被迫下线！如有疑问请与在线客服联系！", texts.Single());
-                Assert.True(main.IsDisposed);
+                Assert.True(exiting);
             }
             finally
             {
                 File.WriteAllText(accounts, saved);
+                foreach (Form f in Application.OpenForms)
+                    f.FormClosing -= stop;
+                PutAway(main);
             }
         }
 
