@@ -126,8 +126,11 @@ namespace QQGroup.Tests
             TMainForm main = null;
             var texts = Ui.Run(() =>
             {
-                main = Open("demo", "123456", u => SetSession(u.uid, 2, DateTime.Now.AddSeconds(1)));
-                Ui.Pump(3000);
+                // The session ends once the window is up: a message box over a window not yet shown
+                // would make its window on the checking thread, where Mono never shows it.
+                main = Open("demo", "123456", u => SetSession(u.uid, 2, DateTime.Now.AddSeconds(6)));
+                Ui.WaitFor(() => Field<UserCenter.TUserInfo>(main, "LoginUser").UserType == UserCenter.UserTypeEnum.FreeUser, 15000);
+                Ui.Pump(1500);
             });
             Assert.Equal(new[] { "您的使用时间已到，将禁用搜索和导出功能。\n请联系客服续费。" }, texts);
             Assert.Equal(UserCenter.UserTypeEnum.FreeUser, Field<UserCenter.TUserInfo>(main, "LoginUser").UserType);
