@@ -6,6 +6,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using QQGroup.AppMain.SubForm;
 using QQGroup.AppObject;
@@ -58,6 +59,31 @@ namespace QQGroup.Tests
             finally
             {
                 quaravel.PubilcValue.RWXCom.UserName = user;
+            }
+        }
+
+        [Fact]
+        public void TutorialAndProducts_OpenFromMenusToolbarAndStatusBar()
+        {
+            var main = MainFormTests.Open("demo", "123456");
+            try
+            {
+                MainFormTests.Field<ToolStripMenuItem>(main, "menu_Help_Website").PerformClick();
+                MainFormTests.Field<ToolStripMenuItem>(main, "menu_Help_Help").PerformClick();
+                MainFormTests.ClickItem(MainFormTests.Field<ToolStripStatusLabel>(main, "status_Website"));
+                ToolStrip strip = MainFormTests.Field<ToolStrip>(main, "ToolStrip");
+                MethodInfo clicked = typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (string button in new[] { "ToolStripButton4", "toolStripButton5" })
+                    clicked.Invoke(strip, new object[] { new ToolStripItemClickedEventArgs(strip.Items[button]) });
+
+                Assert.Equal(4, Application.OpenForms.OfType<TCourseVoids>().Count());
+                Assert.Equal("软件推荐", Application.OpenForms.OfType<quaravel.AppMain.SubWindows.TProducts>().Single().Text);
+            }
+            finally
+            {
+                foreach (Form f in Application.OpenForms.OfType<TCourseVoids>().Cast<Form>().Concat(Application.OpenForms.OfType<quaravel.AppMain.SubWindows.TProducts>()).ToList())
+                    f.Dispose();
+                MainFormTests.PutAway(main);
             }
         }
 

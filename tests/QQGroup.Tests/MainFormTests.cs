@@ -55,7 +55,7 @@ namespace QQGroup.Tests
             session.GetType().GetField("ExpTime").SetValue(session, Exp);
         }
 
-        static void ClickItem(ToolStripItem Item) =>
+        internal static void ClickItem(ToolStripItem Item) =>
             typeof(ToolStripItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Item, new object[] { EventArgs.Empty });
 
         [Fact]
