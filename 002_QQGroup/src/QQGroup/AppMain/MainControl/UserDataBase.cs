@@ -40,18 +40,21 @@ namespace QQGroup.AppMain.MainControl
             LoginUser = User;
         }
 
-        private bool Expired()
+        /// <summary>
+        /// The expiry rule of all three panels: after the account's expiry, says so and gives true.
+        /// </summary>
+        internal static bool Expired(TUserInfo User, IWin32Window Owner)
         {
-            if (DateTime.Now <= LoginUser.ExpTime)
+            if (DateTime.Now <= User.ExpTime)
                 return false;
-            MsgBox.Show(MsgBox.MsgBoxType.OK, this, "您的使用时间已到，已禁用搜索功能。\n请联系客服购买。");
+            MsgBox.Show(MsgBox.MsgBoxType.OK, Owner, "您的使用时间已到，已禁用搜索功能。\n请联系客服购买。");
             return true;
         }
 
         //搜索QQ群
         private void Group_btn_StartSearch_Click(object sender, EventArgs e)
         {
-            if (Expired())
+            if (Expired(LoginUser, this))
                 return;
             string keyword = Group_txt_KeyWord.Text.Trim();
             if (keyword == "")
@@ -82,7 +85,7 @@ namespace QQGroup.AppMain.MainControl
         //提取勾选群的群成员
         private void QQ_btn_StartSearch_Click(object sender, EventArgs e)
         {
-            if (Expired())
+            if (Expired(LoginUser, this))
                 return;
             List<GroupItem> groups = Group_lsv_Group.CheckedItems.Cast<ListViewItem>().Select(i => (GroupItem)i.Tag).ToList();
             if (groups.Count == 0)

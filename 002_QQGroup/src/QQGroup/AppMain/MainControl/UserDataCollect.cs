@@ -23,11 +23,8 @@ namespace QQGroup.AppMain.MainControl
         //采集公开群
         private void Coll_btn_StartSearch_Click(object sender, EventArgs e)
         {
-            if (DateTime.Now > LoginUser.ExpTime)
-            {
-                MsgBox.Show(MsgBox.MsgBoxType.OK, this, "您的使用时间已到，已禁用搜索功能。\n请联系客服购买。");
+            if (UserDataBase.Expired(LoginUser, this))
                 return;
-            }
             string keyword = Coll_txt_KeyWord.Text.Trim();
             if (keyword == "")
             {

@@ -5,7 +5,6 @@
  */
 using System;
 using System.Windows.Forms;
-using quaravel;
 using QQClient;
 using QQGroup.AppMain.SubForm;
 using TUserInfo = quaravel.UserCenter.TUserInfo;
@@ -25,11 +24,8 @@ namespace QQGroup.AppMain.MainControl
         //读取已加群的成员
         private void QQGroup_btn_ReadMember_Click(object sender, EventArgs e)
         {
-            if (DateTime.Now > LoginUser.ExpTime)
-            {
-                MsgBox.Show(MsgBox.MsgBoxType.OK, this, "您的使用时间已到，已禁用搜索功能。\n请联系客服购买。");
+            if (UserDataBase.Expired(LoginUser, this))
                 return;
-            }
             QQGroup_lsv_Member.Items.Clear();
             foreach (QunInfo g in QunService.GetJoinedGroup())
             {
