@@ -58,7 +58,7 @@ namespace quaravel.Update
                     MessageBox.Show(string.Format("软件已升级到 {0} 版，点击确定后软件将自动升级到最新版本。", text1));
                     try
                     {
-                        Process.Start(WebUrl);
+                        NetWork.OpenLink(WebUrl);
                     }
                     catch
                     {

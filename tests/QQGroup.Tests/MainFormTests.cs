@@ -121,6 +121,27 @@ namespace QQGroup.Tests
         }
 
         [Fact]
+        public void AdLabels_OpenTheLinksOfTheAdsTheyShow_AndTheProgramStaysUp()
+        {
+            File.Delete(AppFixture.ExplorerLog);
+            var main = Open("demo", "123456");
+            try
+            {
+                // The first two show 群成员提取技巧 and 企业推广服务 of stubs/data/ads.txt.
+                var urls = new[] { "http://ads.example/1", "http://ads.example/3", "http://www.portal.example/news/2015/news1501.html" };
+                foreach (string label in new[] { "Sta_lbl_Ad1", "Sta_lbl_Ad2", "Sta_lbl_Ad3" })
+                    ClickItem(Field<ToolStripStatusLabel>(main, label));
+                Assert.True(Ui.WaitFor(() => File.Exists(AppFixture.ExplorerLog) && File.ReadAllLines(AppFixture.ExplorerLog).Length == 3), "log");
+                Assert.Equal(urls, File.ReadAllLines(AppFixture.ExplorerLog).OrderBy(u => u));
+                Assert.True(main.Visible);
+            }
+            finally
+            {
+                PutAway(main);
+            }
+        }
+
+        [Fact]
         public void Expiry_ShowsItsMessageOnce_AndDemotesThePaidUser()
         {
             TMainForm main = null;
@@ -199,10 +220,11 @@ namespace QQGroup.Tests
         }
 
         [Theory]
-        [InlineData("2.0", "OK")]
-        [InlineData(null, "错误")]
-        public void UpdateCheck_NewerVersionOrNoServer_ShowsItsMessageInsteadOfTheLogin(string Version, string Window)
+        [InlineData("2.0", "OK", "http://www.portal.example")]
+        [InlineData(null, "错误", null)]
+        public void UpdateCheck_NewerVersionOrNoServer_ShowsItsMessageInsteadOfTheLogin_OkOpensTheWebsiteForANewVersion(string Version, string Window, string Website)
         {
+            File.Delete(AppFixture.ExplorerLog);
             string versionFile = Path.Combine(AppFixture.StubData, "version.txt");
             string saved = File.ReadAllText(versionFile);
             var start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppFixture.Dir, "QQGroup.exe") + "\"") { UseShellExecute = false };
@@ -214,16 +236,22 @@ namespace QQGroup.Tests
             {
                 Assert.True(Ui.WaitFor(() => WindowNames().Contains(Window), 20000));
                 Assert.DoesNotContain("登录", WindowNames());
+                Xdo("windowfocus --sync " + Windows().First(w => Xdo("getwindowname " + w) == Window) + " key Return");
+                Assert.True(program.WaitForExit(20000));
+                Ui.WaitFor(() => File.Exists(AppFixture.ExplorerLog), Website == null ? 500 : 5000);
+                Assert.Equal(Website, File.Exists(AppFixture.ExplorerLog) ? File.ReadAllText(AppFixture.ExplorerLog).Trim() : null);
             }
             finally
             {
-                program.Kill();
+                if (!program.HasExited)
+                    program.Kill();
                 File.WriteAllText(versionFile, saved);
             }
         }
 
-        static string[] WindowNames() =>
-            Xdo("search --onlyvisible --name .").Split('\n').Where(w => w != "").Select(w => Xdo("getwindowname " + w)).ToArray();
+        static string[] Windows() => Xdo("search --onlyvisible --name .").Split('\n').Where(w => w != "").ToArray();
+
+        static string[] WindowNames() => Windows().Select(w => Xdo("getwindowname " + w)).ToArray();
 
         static string Xdo(string Args)
         {

@@ -805,7 +805,7 @@ namespace QQGroup.AppMain {
                 // The Tag stays null until an ad is assigned, so ToString throws and the catch
                 // makes the click do nothing.
                 if (!string.IsNullOrEmpty(Sta_lbl_Ad1.Tag.ToString())) {
-                    System.Diagnostics.Process.Start(Sta_lbl_Ad1.Tag.ToString());
+                    NetWork.OpenLink(Sta_lbl_Ad1.Tag.ToString());
                 }
             } catch {
             }
@@ -816,7 +816,7 @@ namespace QQGroup.AppMain {
                 // Same guard as the first ad slot: no assigned ad, or an empty URL, means no
                 // browser is launched.
                 if (!string.IsNullOrEmpty(Sta_lbl_Ad2.Tag.ToString())) {
-                    System.Diagnostics.Process.Start(Sta_lbl_Ad2.Tag.ToString());
+                    NetWork.OpenLink(Sta_lbl_Ad2.Tag.ToString());
                 }
             } catch {
             }
@@ -824,7 +824,7 @@ namespace QQGroup.AppMain {
 
         private void Sta_lbl_Ad3_Click(object sender, EventArgs e) {
             // The third label always opens the same fixed page.
-            System.Diagnostics.Process.Start("http://www.portal.example/news/2015/news1501.html");
+            NetWork.OpenLink("http://www.portal.example/news/2015/news1501.html");
         }
 
         private void status_UserName_MouseMove(object sender, MouseEventArgs e) {
