@@ -155,15 +155,16 @@ namespace QQGroup.Tests
         }
 
         [Fact]
-        public void QQGroupEditor_InsertsVariables_OkKeepsFormatAndMailFlag()
+        public void QQGroupEditor_InsertsVariables_OkKeepsFormatAndMailFlag_AndGivesTheMainWindowBack()
         {
             string file = Path.Combine(AppFixture.Dir, "Data", "SettingQQ.xml");
             byte[] saved = File.ReadAllBytes(file);
+            var main = MainFormTests.Open("demo", "123456");
             try
             {
                 string preview = null;
                 string[] shown = null;
-                Ui.Run(() => { using (var f = new TOutputEdit_QQGroup()) f.ShowDialog(); }, f =>
+                Ui.Run(MainFormTests.Field<ToolStripMenuItem>(main, "menu_EditExportFormat_QQGroup").PerformClick, f =>
                 {
                     Ctl<Button>(f, "Text_btn_InsertVar_Group").PerformClick();
                     Ctl<CheckBox>(f, "chk_Eamil").Checked = true;
@@ -177,10 +178,12 @@ namespace QQGroup.Tests
                 });
                 Assert.Equal("100001", preview);
                 Assert.Equal(new[] { "{G}", "True" }, shown);
+                Assert.True(main.Enabled);
             }
             finally
             {
                 File.WriteAllBytes(file, saved);
+                MainFormTests.PutAway(main);
             }
         }
 

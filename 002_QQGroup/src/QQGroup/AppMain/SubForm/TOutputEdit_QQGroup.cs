@@ -139,9 +139,8 @@ namespace QQGroup.AppMain.SubForm
         {
             RefExcelView();
 
-            // Hide keeps this instance, so showing it again keeps the edited values without
-            // rereading the file.
-            this.Hide();
+            // Ends the dialog as the Cancel button does, once the settings file is written.
+            this.DialogResult = DialogResult.OK;
         }
         #endregion
 
