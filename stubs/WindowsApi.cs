@@ -1,8 +1,8 @@
 /*
  * Stand-in for the Windows user32/gdi32 calls that Screenshot makes, answered over this program's
  * own forms and the X display under Mono. A window handle is the handle of an open Form. A DC is a
- * number of our own that holds either a picture (the form drawn by DrawToBitmap, or the screen
- * copied by CopyFromScreen) or the bitmap selected into it. A bitmap handle is what Mono uses for
+ * number of our own that holds either a picture (the window or the whole screen, copied from the
+ * X display by CopyFromScreen) or the bitmap selected into it. A bitmap handle is what Mono uses for
  * an HBITMAP, a native GDI+ image, so BitBlt draws into it through libgdiplus and
  * Image.FromHbitmap reads it back.
  */
@@ -53,7 +53,8 @@ namespace quaravel.WeChat.Core.Util
         {
             Form f = Win(h);
             Bitmap b = new Bitmap(f.Width, f.Height);
-            f.DrawToBitmap(b, new Rectangle(Point.Empty, b.Size));
+            using (Graphics g = Graphics.FromImage(b))
+                g.CopyFromScreen(f.Location, Point.Empty, b.Size);
             return GDI32.NewDC(b);
         }
 

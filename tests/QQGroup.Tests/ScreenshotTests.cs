@@ -37,14 +37,19 @@ namespace QQGroup.Tests
         }
 
         [Fact]
-        public void ScreenshotWindow_GivesTheFormOrItsClientArea_AndNullForNoWindow()
+        public void ScreenshotWindow_GivesTheFormWithItsControlsOrItsClientArea_AndNullForNoWindow()
         {
             using (Form f = ShowForm(Color.Green))
             {
-                Bitmap whole = Screenshot.ScreenshotWindow(f.Handle);
-                Assert.Equal(f.Size, whole.Size);
-                Assert.Equal(Color.Green.ToArgb(), whole.GetPixel(150, 100).ToArgb());
-                AssertFilled(Screenshot.ScreenshotWindow(f.Handle, false), f.ClientSize, Color.Green);
+                f.Controls.Add(new Panel { BackColor = Color.Red, Dock = DockStyle.Left, Width = f.ClientSize.Width / 2 });
+                Ui.Pump(300);
+                foreach (Bitmap b in new[] { Screenshot.ScreenshotWindow(f.Handle), Screenshot.ScreenshotWindow(f.Handle, false) })
+                {
+                    Assert.Equal(Color.Red.ToArgb(), b.GetPixel(b.Width / 4, b.Height / 2).ToArgb());
+                    Assert.Equal(Color.Green.ToArgb(), b.GetPixel(b.Width * 3 / 4, b.Height / 2).ToArgb());
+                }
+                Assert.Equal(f.Size, Screenshot.ScreenshotWindow(f.Handle).Size);
+                Assert.Equal(f.ClientSize, Screenshot.ScreenshotWindow(f.Handle, false).Size);
             }
             Assert.Null(Screenshot.ScreenshotWindow(IntPtr.Zero));
         }
