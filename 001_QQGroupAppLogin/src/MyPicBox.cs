@@ -1,6 +1,6 @@
 /*
  * Draws a caption over the picture box image, using a settable text, font, colour and target
- * rectangle. Each setter stores its value and calls ResumeLayout, and OnPaint draws the string,
+ * rectangle. Each setter stores its value and calls Invalidate, and OnPaint draws the string,
  * centred both ways inside that rectangle, on top of whatever the base PictureBox painted.
  */
 using System.ComponentModel;
@@ -26,7 +26,7 @@ namespace QQGroup.AppLogin
             set
             {
                 _Rectangle = value;
-                this.ResumeLayout();
+                this.Invalidate();
             }
         }
 
@@ -39,7 +39,7 @@ namespace QQGroup.AppLogin
             set
             {
                 _Color = value;
-                this.ResumeLayout();
+                this.Invalidate();
             }
         }
 
@@ -57,7 +57,7 @@ namespace QQGroup.AppLogin
             set
             {
                 base.Text = value;
-                this.ResumeLayout();
+                this.Invalidate();
             }
         }
 
@@ -71,7 +71,7 @@ namespace QQGroup.AppLogin
             set
             {
                 base.Font = value;
-                this.ResumeLayout();
+                this.Invalidate();
             }
         }
 
@@ -80,12 +80,13 @@ namespace QQGroup.AppLogin
             base.OnPaint(e);
 
             using (StringFormat strFormat = new StringFormat())
+            using (SolidBrush brush = new SolidBrush(_Color))
             {
                 strFormat.Alignment = StringAlignment.Center;
                 strFormat.LineAlignment = StringAlignment.Center;
                 // Centring is relative to _Rectangle rather than the whole control, so text wider
                 // than the rectangle wraps and is clipped inside it.
-                e.Graphics.DrawString(Text, Font, new SolidBrush(_Color), _Rectangle, strFormat);
+                e.Graphics.DrawString(Text, Font, brush, _Rectangle, strFormat);
             }
         }
     }

@@ -389,7 +389,7 @@ namespace QQGroup.AppLogin
             string LoginResult = UserCenter.Login(UserName, Password, out OutUserInfo);
             // Same result handling as the private Login but with no subscription step, and it also
             // returns the account through UserInfo; the remembered login it saves is taken from
-            // the text boxes, not from its parameters.
+            // its parameters.
             if (string.IsNullOrEmpty(LoginResult) == true)
             {
                 MsgBox.Show(MsgBox.MsgBoxType.Error, this, "从服务器获取数据超时。请检查您的网络是否正常");
@@ -416,7 +416,7 @@ namespace QQGroup.AppLogin
                 // The stored value joins the user name and protected password with an apostrophe,
                 // and TLogin_Load splits on that character; Base64 output never contains an
                 // apostrophe, so the password part stays whole.
-                SaveSetting("bujiaqun", this.txt_Username.Text + "'" + ProtectPassword(this.txt_Password.Text));
+                SaveSetting("bujiaqun", UserName + "'" + ProtectPassword(Password));
                 UserInfo = OutUserInfo;
                 return true;
             }
@@ -437,6 +437,7 @@ namespace QQGroup.AppLogin
                     frm.linkReg.Tag = RWXCom.GetOEM("reglink");
                 }
                 frm.ShowDialog();
+                frm.Dispose();
             }
             else if (LoginResult == "Password Error")
             {
@@ -565,6 +566,7 @@ namespace QQGroup.AppLogin
                     frm.linkReg.Tag = RWXCom.GetOEM("reglink");
                 }
                 frm.ShowDialog();
+                frm.Dispose();
             }
             else if (LoginResult == "Password Error")
             {

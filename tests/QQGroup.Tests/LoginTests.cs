@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -170,6 +171,25 @@ namespace QQGroup.Tests
             Assert.True(Ui.WaitFor(() => File.Exists(AppFixture.ExplorerLog) && File.ReadAllLines(AppFixture.ExplorerLog).Length == 3));
             Assert.Equal(new[] { "http://www.portal.example/changepw.html", "http://www.portal.example/forgetpw.html", "http://www.portal.example/reg.html" },
                 File.ReadAllLines(AppFixture.ExplorerLog).OrderBy(l => l));
+        }
+
+        [Fact]
+        public void Banner_RepaintsWhenItsCaptionChanges()
+        {
+            using (var login = new TLogin())
+            {
+                login.Show();
+                Ui.Pump(300);
+                var banner = login.Controls.OfType<MyPicBox>().Single();
+                int paints = 0;
+                banner.Paint += (s, e) => paints++;
+                foreach (Action change in new Action[] { () => banner.TextColor = Color.Red, () => banner.TextRectangle = new Rectangle(0, 0, 200, 40), () => banner.Text = "新标题" })
+                {
+                    int before = paints;
+                    change();
+                    Assert.True(Ui.WaitFor(() => paints > before, 1000));
+                }
+            }
         }
 
         [Fact]
