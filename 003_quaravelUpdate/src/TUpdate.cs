@@ -2,6 +2,7 @@ namespace quaravel.Update
 {
     using System;
     using System.Diagnostics;
+    using System.Globalization;
     using System.IO;
     using System.Net;
     using System.Text;
@@ -43,17 +44,18 @@ namespace quaravel.Update
                 process1.Start();
                 process1.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("升级程序启动失败：" + ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
         public static void CheckUpdate(int AppID, string WebUrl)
         {
-            string text1 = GetUrlText(new Uri("http://validate.updates.example/ver.asp?softid=qunchengyuan"), Encoding.Default, 0x1e);
+            string text1 = GetUrlText(new Uri("https://validate.updates.example/ver.asp?softid=qunchengyuan"), Encoding.Default, 0x1e);
             if ((text1 != null) && (text1 != ""))
             {
-                if (Convert.ToDouble(text1) > Var)
+                if (Convert.ToDouble(text1, CultureInfo.InvariantCulture) > Var)
                 {
                     MessageBox.Show(string.Format("软件已升级到 {0} 版，点击确定后软件将自动升级到最新版本。", text1));
                     try
@@ -63,7 +65,7 @@ namespace quaravel.Update
                     catch
                     {
                     }
-                    Execute(Application.StartupPath + "\\update.exe", "http://download.updates.example/tqqcy_update.rar|" + Path.GetFileName(Application.ExecutablePath), null);
+                    Execute(Application.StartupPath + "\\update.exe", "https://download.updates.example/tqqcy_update.rar|" + Path.GetFileName(Application.ExecutablePath), null);
                     Environment.Exit(0);
                 }
             }

@@ -1,9 +1,9 @@
 /*
  * Test helpers: every test class joins the "App" collection, whose fixture makes the test host look
  * like the built program (Application.StartupPath is this folder, where the program's Data, Res
- * and stubs/data lie), runs the web stand-in with every web request sent to it, puts the
- * explorer.exe stand-in on PATH with its log here, and clears the remembered settings. Ui runs an
- * action while it answers the windows that the action opens.
+ * and stubs/data lie), runs the web stand-in with every web request sent to it and its CA trusted,
+ * puts the explorer.exe stand-in on PATH with its log here, and clears the remembered settings. Ui
+ * runs an action while it answers the windows that the action opens.
  */
 using System;
 using System.Collections.Generic;
@@ -46,8 +46,9 @@ namespace QQGroup.Tests
             free.Stop();
             WebStub = Process.Start(new ProcessStartInfo("python3", $"\"{Path.Combine(Dir, "stubs", "webstub.py")}\" {port}") { UseShellExecute = false });
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
-            for (int i = 0; i < 50 && !Ui.Listening(port); i++)
+            for (int i = 0; i < 100 && !Ui.Listening(port); i++)
                 System.Threading.Thread.Sleep(100);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Dir, "stubs", "tls"));
             Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\BizQQSend", false);
             Microsoft.VisualBasic.Interaction.SaveSetting("bujiaqun", "userinfo", "bujiaqun", "");
             // The daily QR prompt waits on a thread of its own; only the test of it lets it start.

@@ -237,6 +237,12 @@ namespace QQGroup.Tests
                 Assert.True(Ui.WaitFor(() => WindowNames().Contains(Window), 20000));
                 Assert.DoesNotContain("登录", WindowNames());
                 Xdo("windowfocus --sync " + Windows().First(w => Xdo("getwindowname " + w) == Window) + " key Return");
+                // update.exe is not beside the program here: starting it fails with a message.
+                if (Version != null)
+                {
+                    Assert.True(Ui.WaitFor(() => WindowNames().Contains("错误"), 20000));
+                    Xdo("windowfocus --sync " + Windows().First(w => Xdo("getwindowname " + w) == "错误") + " key Return");
+                }
                 Assert.True(program.WaitForExit(20000));
                 Ui.WaitFor(() => File.Exists(AppFixture.ExplorerLog), Website == null ? 500 : 5000);
                 Assert.Equal(Website, File.Exists(AppFixture.ExplorerLog) ? File.ReadAllText(AppFixture.ExplorerLog).Trim() : null);
