@@ -58,6 +58,8 @@ namespace quaravel.WeChat.Core.Util
             return GDI32.NewDC(b);
         }
 
+        public static int ReleaseDC(IntPtr h, IntPtr dc) { return GDI32.DeleteDC(dc) ? 1 : 0; }
+
         public static bool SetWindowPos(IntPtr h, int after, int x, int y, int cx, int cy, int flags)
         {
             Form f = Win(h);

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using BizQQSend.AppLogin.QR;
 using QQGroup.AppMain;
@@ -65,6 +66,8 @@ namespace QQGroup.Tests
             File.Delete(AppFixture.ExplorerLog);
             var main = Open("demo", "123456");
             var user = Field<UserCenter.TUserInfo>(main, "LoginUser");
+            int ui = Thread.CurrentThread.ManagedThreadId, adThread = ui;
+            Field<ToolStripStatusLabel>(main, "Sta_lbl_Ad1").TextChanged += (s, e) => adThread = Thread.CurrentThread.ManagedThreadId;
 
             Assert.Equal("百分百提取QQ群成员软件　V7.5", main.Text);
             Assert.Equal("demo[用户中心]", Field<ToolStripStatusLabel>(main, "status_UserName").Text);
@@ -92,6 +95,7 @@ namespace QQGroup.Tests
 
             Assert.True(Ui.WaitFor(() => announcement.Text == "公告：公开群采集已支持关键词搜索", 11000), "announcement rotation");
             Assert.True(Ui.WaitFor(() => Field<ToolStripStatusLabel>(main, "Sta_lbl_Ad1").Text == "营销教程免费领", 11000), "ad rotation");
+            Assert.Equal(ui, adThread);
 
             var texts = Ui.Run(() => main.Close(), Ui.No);
             Assert.Equal("真的要退出吗？", texts.Single());
@@ -159,13 +163,16 @@ namespace QQGroup.Tests
         }
 
         [Fact]
-        public void OnlineCheck_LogsInAgainForALostSession_AndForcesLogoutWhenThePasswordChanged()
+        public void OnlineCheck_LogsInAgainForALostSession_ShowsTheCheckedAccount_WarnsOnceWhenLoggingInFails_AndForcesLogout()
         {
-            int lost = 0;
+            int lost = 0, ui = Thread.CurrentThread.ManagedThreadId, statusThread = ui;
             var main = Open("demo", "123456", u => UserCenter.Out(lost = u.uid));
             Assert.True(Ui.WaitFor(() => Field<UserCenter.TUserInfo>(main, "LoginUser").uid != lost));
             Assert.Equal("demo", Field<UserCenter.TUserInfo>(main, "LoginUser").UserName);
-            PutAway(main);
+            // The next check (30 s on) finds the account paid, and the window shows it.
+            SetSession(Field<UserCenter.TUserInfo>(main, "LoginUser").uid, 2, DateTime.Now.AddHours(1));
+            var userType = Field<ToolStripStatusLabel>(main, "status_UserType");
+            userType.TextChanged += (s, e) => statusThread = Thread.CurrentThread.ManagedThreadId;
 
             // Application.Exit, called from the checking thread, would close the forms from there and
             // leave Mono's windowing unusable for the tests after it: every open form stops it, and
@@ -174,22 +181,46 @@ namespace QQGroup.Tests
             FormClosingEventHandler stop = (s, e) => e.Cancel = exiting |= e.CloseReason == CloseReason.ApplicationExitCall;
             string accounts = Path.Combine(AppFixture.StubData, "accounts.txt");
             string saved = File.ReadAllText(accounts);
+            TMainForm changed = null, cut = null;
             try
             {
-                // An account of its own, so that the other tests' windows, still checking, go on.
-                main = Open("shop_owner", "shop888");
+                // Accounts of their own, so that the other tests' windows, still checking, go on.
+                // studio_admin's session is lost and its logins fail from the next check on; its
+                // expiry check is stopped, since a failed login leaves LoginUser without an expiry.
+                cut = Open("studio_admin", "studio666");
+                var started = DateTime.Now;
+                cut.GetType().GetField("DisableShow", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(cut, true);
+                UserCenter.Out(Field<UserCenter.TUserInfo>(cut, "LoginUser").uid);
+                changed = Open("shop_owner", "shop888");
                 foreach (Form f in Application.OpenForms)
                     f.FormClosing += stop;
-                File.WriteAllText(accounts, saved.Replace("shop_owner\tshop888", "shop_owner\tchanged"));
+                File.WriteAllText(accounts, saved.Replace("shop_owner\tshop888", "shop_owner\tchanged").Replace("studio_admin\tstudio666", "studio_admin\tchanged"));
                 var texts = Ui.Run(() => Ui.WaitFor(() => exiting, 35000));
                 Assert.Equal("您的登录密码可能被修改或不正确，您被迫下线！如有疑问请与在线客服联系！", texts.Single());
                 Assert.True(exiting);
+                File.WriteAllText(accounts, saved.Replace("studio_admin\tstudio666", "studio_admin\tchanged"));
+
+                Assert.True(Ui.WaitFor(() => userType.Text == "账户类型：收费用户", 5000), userType.Text);
+                Assert.Equal(ui, statusThread);
+
+                // 30 failed logins a second apart, then one warning, and the 30-second checks go on.
+                texts = Ui.Run(() => Ui.WaitFor(() => DateTime.Now > started.AddSeconds(70), 75000));
+                Assert.Equal(new[] { "与服务器连接已被断开，将禁用搜索功能。请检查您的网络是否正常" }, texts);
             }
             finally
             {
                 File.WriteAllText(accounts, saved);
                 foreach (Form f in Application.OpenForms)
                     f.FormClosing -= stop;
+                if (cut != null)
+                {
+                    // A good session again, so that its later checks stay quiet.
+                    UserCenter.Login("studio_admin", "studio666", out var again);
+                    cut.GetType().GetField("LoginUser", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(cut, again);
+                    PutAway(cut);
+                }
+                if (changed != null)
+                    PutAway(changed);
                 PutAway(main);
             }
         }
@@ -201,6 +232,7 @@ namespace QQGroup.Tests
             RegUnit.SaveSetting("announcement", "");
             TMainForm main = null;
             string text = null;
+            bool background = false;
             try
             {
                 Ui.Run(() =>
@@ -209,8 +241,10 @@ namespace QQGroup.Tests
                     Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), RegUnit.GetSetting("announcement"));
                     Assert.Empty(Application.OpenForms.OfType<TAnnouncEment>());
                     Ui.WaitFor(() => text != null, 30000);
-                }, f => { text = Field<Label>(f, "label1").Text; Field<bool>(f, "IsQR").ToString(); f.Close(); });
+                }, f => { text = Field<Label>(f, "label1").Text; Field<bool>(f, "IsQR").ToString(); background = Thread.CurrentThread.IsBackground; f.Close(); });
                 Assert.StartsWith("点击进入官方免费提供的“抽奖赠送活动”页面", text);
+                // The prompt's thread does not keep the program alive once its window is closed.
+                Assert.True(background);
             }
             finally
             {

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using quaravel.WeChat.Core.Util;
 using Xunit;
@@ -82,7 +83,10 @@ namespace QQGroup.Tests
         [Fact]
         public void ImageToBin_BinToImage_RoundTrip()
         {
-            Bitmap back = ExImage.BinToImage(ExImage.ImageToBin(Picture()));
+            byte[] png = ExImage.ImageToBin(Picture());
+            // The array ends where the PNG ends: with the CRC of its IEND chunk.
+            Assert.Equal(new byte[] { 0xAE, 0x42, 0x60, 0x82 }, png.Skip(png.Length - 4));
+            Bitmap back = ExImage.BinToImage(png);
             Assert.Equal(new Size(10, 8), back.Size);
             Assert.Equal(Color.Red.ToArgb(), back.GetPixel(6, 5).ToArgb());
         }
@@ -93,6 +97,17 @@ namespace QQGroup.Tests
             byte[] jpeg = ExImage.ImageToByte(Picture());
             Assert.Equal(new byte[] { 0xFF, 0xD8 }, new[] { jpeg[0], jpeg[1] });
             Assert.Equal(new Size(10, 8), ExImage.ByteToImage(jpeg).Size);
+
+            // A 500x500 photo-like (noisy) picture, whose JPEG the encoder writes in several parts:
+            // the array ends where the JPEG ends.
+            Bitmap photo = new Bitmap(500, 500, PixelFormat.Format32bppRgb);
+            BitmapData pixels = photo.LockBits(new Rectangle(0, 0, 500, 500), ImageLockMode.WriteOnly, photo.PixelFormat);
+            byte[] noise = new byte[pixels.Stride * 500];
+            new Random(1).NextBytes(noise);
+            System.Runtime.InteropServices.Marshal.Copy(noise, 0, pixels.Scan0, noise.Length);
+            photo.UnlockBits(pixels);
+            byte[] photoJpeg = ExImage.ImageToByte(photo);
+            Assert.Equal(new byte[] { 0xFF, 0xD9 }, photoJpeg.Skip(photoJpeg.Length - 2));
 
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
             Picture().Save(path, ImageFormat.Png);

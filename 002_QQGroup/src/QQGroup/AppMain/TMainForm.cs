@@ -239,13 +239,15 @@ namespace QQGroup.AppMain {
                 Ret = quaravel.UserCenter.Check(LoginUser.uid, LoginUser.Password, out TmpUser);
                 if (Ret == "Not Find UID") {
                     // Retries the login once a second; once more than 30 attempts have been made,
-                    // it shows the disconnect warning instead of retrying.
+                    // it shows the disconnect warning instead of retrying and goes back to the
+                    // 30-second checks.
                     while (true) {
                         Count++;
                         if (Count > 30) {
                             MsgBox.Show(MsgBox.MsgBoxType.WarningOk,
                                 this,
                                 "与服务器连接已被断开，将禁用搜索功能。请检查您的网络是否正常");
+                            break;
                         } else {
                             // Login replaces LoginUser through its out parameter, so the saved
                             // name and password are written back into the new object.
@@ -278,10 +280,18 @@ namespace QQGroup.AppMain {
                     LoginUser.UserType = TmpUser.UserType;
                     LoginUser.ExpTime = TmpUser.ExpTime;
 
-                    status_UserType.Text = string.Format("账户类型：{0}",
-                        (LoginUser.UserType == UserTypeEnum.TestUser) ? "测试用户" : (LoginUser.UserType == UserTypeEnum.FreeUser) ? "普通用户" : "收费用户");
-                    //初始化用户过期时间
-                    status_ExpireTime.Text = string.Format("到期时间：{0}", LoginUser.ExpTime.ToString("yyyy-MM-dd"));
+                    // The labels are set on the UI thread once the window exists; a failure, such
+                    // as a disposed form, is swallowed as in SetAnnouncement.
+                    MethodInvoker setStatus = delegate {
+                        status_UserType.Text = string.Format("账户类型：{0}",
+                            (LoginUser.UserType == UserTypeEnum.TestUser) ? "测试用户" : (LoginUser.UserType == UserTypeEnum.FreeUser) ? "普通用户" : "收费用户");
+                        //初始化用户过期时间
+                        status_ExpireTime.Text = string.Format("到期时间：{0}", LoginUser.ExpTime.ToString("yyyy-MM-dd"));
+                    };
+                    try {
+                        if (this.InvokeRequired) this.Invoke(setStatus); else setStatus();
+                    } catch {
+                    }
                 }
                 // Thirty seconds between server checks, whatever the outcome.
                 Thread.Sleep(30000);
@@ -320,8 +330,10 @@ namespace QQGroup.AppMain {
             // Each 10-second tick advances both ad rotations and the announcement. ShowAdTip
             // already displayed index 0, so the first tick shows it again; with 3 ads the order is
             // 0, 1, 2, 0.
+            // The ad labels are set on the UI thread once the window exists, as SetAnnouncement
+            // does for the announcement.
             string Context = "";
-            while (true) {
+            MethodInvoker setAds = delegate {
                 if (lstAd1 != null && lstAd1.Count > 0) {
                     Sta_lbl_Ad1.Text = lstAd1[AdIndex1].Title;
                     Sta_lbl_Ad1.Tag = lstAd1[AdIndex1].Url;
@@ -338,6 +350,12 @@ namespace QQGroup.AppMain {
                     if (AdIndex2 >= lstAd2.Count) {
                         AdIndex2 = 0;
                     }
+                }
+            };
+            while (true) {
+                try {
+                    if (this.InvokeRequired) this.Invoke(setAds); else setAds();
+                } catch {
                 }
 
                 // Announcements longer than 35 characters show their first 35 followed by "...";
@@ -455,8 +473,10 @@ namespace QQGroup.AppMain {
 
                     Thread th = new Thread(ShowQR);
                     // The thread needs STA to host a form; ShowDialog then runs its own message
-                    // loop on it.
+                    // loop on it. As a background thread it ends with the program, so a close
+                    // before the delay ends shows no prompt.
                     th.SetApartmentState(ApartmentState.STA);
+                    th.IsBackground = true;
                     th.Start(para);
                     // The date is saved as soon as the thread starts, so closing the app before
                     // the delay ends still counts the day as used.

@@ -20,17 +20,20 @@ namespace QQGroup.AppMain.SubForm
             // before the request stream is opened.
             byte[] bs = Encoding.GetEncoding("UTF-8").GetBytes(Jsons);
             request.ContentLength = bs.Length;
-            System.IO.Stream stream = request.GetRequestStream();
-            stream.Write(bs, 0, bs.Length);
-            request.Timeout = 90000;
-            stream.Close();
+            using (System.IO.Stream stream = request.GetRequestStream())
+            {
+                stream.Write(bs, 0, bs.Length);
+                request.Timeout = 90000;
+            }
 
-            System.Net.WebResponse response = (System.Net.WebResponse)request.GetResponse();
-            System.IO.Stream resStream = response.GetResponseStream();
-            System.IO.StreamReader resReader = new System.IO.StreamReader(resStream);
-            string resResult = resReader.ReadToEnd();
-            response.Close();
-            resReader.Close();
+            using (System.Net.WebResponse response = (System.Net.WebResponse)request.GetResponse())
+            {
+                System.IO.Stream resStream = response.GetResponseStream();
+                using (System.IO.StreamReader resReader = new System.IO.StreamReader(resStream))
+                {
+                    string resResult = resReader.ReadToEnd();
+                }
+            }
         }
     }
 }

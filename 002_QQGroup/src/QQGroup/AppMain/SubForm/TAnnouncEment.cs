@@ -1,8 +1,8 @@
 /*
  * Corner pop-up that fades in, stays about a minute, then fades out. Three timers share the form's
  * opacity: timer2 raises it, timer1 counts seconds before starting timer3, and timer3 lowers it
- * until both stop at zero. Clicking the message opens a link or, when the form is built with a
- * captcha, a login window.
+ * until both stop at zero, where an announcement closes. Clicking the message opens a link or, when
+ * the form is built with a captcha, a login window.
  */
 using System;
 using System.Drawing;
@@ -58,13 +58,18 @@ namespace QQGroup.AppMain.SubForm
 
         private void pictureBox1_MouseMove(object sender, MouseEventArgs e)
         {
-            // Hovering swaps in the second button image; MouseLeave restores the first.
+            // Hovering swaps in the second button image; MouseLeave restores the first. The
+            // image replaced is disposed, so each move leaves no image behind.
+            Image old = pictureBox1.Image;
             pictureBox1.Image = Image.FromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Res", "Image", "dsilggdX2.png"));
+            old?.Dispose();
         }
 
         private void pictureBox1_MouseLeave(object sender, EventArgs e)
         {
+            Image old = pictureBox1.Image;
             pictureBox1.Image = Image.FromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Res", "Image", "dsilggdX1.png"));
+            old?.Dispose();
         }
 
         private void timer1_Tick(object sender, EventArgs e)
@@ -93,11 +98,13 @@ namespace QQGroup.AppMain.SubForm
         private void timer3_Tick(object sender, EventArgs e)
         {
             // Same step downward; stopping timer1 as well keeps it from starting the fade again
-            // after a click.
+            // after a click. A faded-out announcement is closed; the QR prompt stays open, since
+            // the login window its click opens runs on the prompt's message loop.
             this.Opacity -= 40 * 0.001;
             if (this.Opacity <= 0)
             {
                 timer1.Enabled = false; timer3.Enabled = false;
+                if (!IsQR) this.Close();
             }
         }
 

@@ -76,7 +76,7 @@ namespace quaravel.WeChat.Core.Util
                         Image.Save(ms, ImageFormat.Png);
                     else
                         Image.Save(ms, Image.RawFormat);
-                    return ms.GetBuffer();
+                    return ms.ToArray();
                 }
             }
             catch
@@ -119,7 +119,7 @@ namespace quaravel.WeChat.Core.Util
                 byte[] byts = null;
                 // Always re-encodes as JPEG, whatever the source format was.
                 Image.Save(str, System.Drawing.Imaging.ImageFormat.Jpeg);
-                byts = str.GetBuffer();
+                byts = str.ToArray();
                 return byts;
             }
             catch

@@ -64,8 +64,8 @@ namespace quaravel.WeChat.Core.Util
                 res = Image.FromHbitmap(hbmp);//转换成System.Drawing.Bitmap
                 GDI32.SelectObject(dcmem, oldbmp);
 
-                // 删除用过的对象
-                GDI32.DeleteDC(DC);
+                // 释放窗口的设备描述表
+                User32.ReleaseDC(HWND, DC);
 
                 // 删除用过的对象
                 GDI32.DeleteDC(dcmem);
