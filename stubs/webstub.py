@@ -17,11 +17,12 @@ TLS = os.path.join(HERE, "tls")
 def tls_context():
     site = os.path.join(TLS, "site.pem")
     if not os.path.exists(site):
-        os.makedirs(os.path.join(TLS, ".mono", "new-certs", "Trust"), exist_ok=True)
+        trust = os.path.join(TLS, ".mono", "new-certs", "Trust")
+        os.makedirs(trust, exist_ok=True)
         run = lambda *args: subprocess.run(("openssl",) + args, cwd=TLS, check=True, capture_output=True, text=True).stdout
         run("req", "-x509", "-newkey", "rsa:2048", "-nodes", "-keyout", "ca.key", "-out", "ca.pem", "-days", "3650",
             "-subj", "/CN=Stand-in CA", "-addext", "basicConstraints=critical,CA:TRUE")
-        shutil.copy(os.path.join(TLS, "ca.pem"), os.path.join(TLS, ".mono", "new-certs", "Trust", run("x509", "-hash", "-noout", "-in", "ca.pem").strip() + ".0"))
+        shutil.copy(os.path.join(TLS, "ca.pem"), os.path.join(trust, run("x509", "-hash", "-noout", "-in", "ca.pem").strip() + ".0"))
         run("req", "-newkey", "rsa:2048", "-nodes", "-keyout", "site.key", "-out", "site.csr", "-subj", "/CN=validate.updates.example")
         with open(os.path.join(TLS, "site.cnf"), "w") as f:
             f.write("subjectAltName=DNS:validate.updates.example\n")

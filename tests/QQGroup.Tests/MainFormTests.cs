@@ -22,6 +22,9 @@ namespace QQGroup.Tests
         internal static T Field<T>(object O, string Name) =>
             (T)O.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(O);
 
+        static void SetField(object O, string Name, object Value) =>
+            O.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(O, Value);
+
         internal static TMainForm Open(string User, string Pwd, Action<UserCenter.TUserInfo> Change = null)
         {
             foreach (var popup in Application.OpenForms.OfType<TAnnouncEment>().ToList())
@@ -41,7 +44,7 @@ namespace QQGroup.Tests
         /// </summary>
         internal static void PutAway(TMainForm Main)
         {
-            Main.GetType().GetField("DisableShow", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Main, true);
+            SetField(Main, "DisableShow", true);
             Main.Hide();
             foreach (var popup in Application.OpenForms.OfType<TAnnouncEment>().ToList())
                 popup.Dispose();
@@ -189,7 +192,7 @@ namespace QQGroup.Tests
                 // expiry check is stopped, since a failed login leaves LoginUser without an expiry.
                 cut = Open("studio_admin", "studio666");
                 var started = DateTime.Now;
-                cut.GetType().GetField("DisableShow", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(cut, true);
+                SetField(cut, "DisableShow", true);
                 UserCenter.Out(Field<UserCenter.TUserInfo>(cut, "LoginUser").uid);
                 changed = Open("shop_owner", "shop888");
                 foreach (Form f in Application.OpenForms)
@@ -216,7 +219,7 @@ namespace QQGroup.Tests
                 {
                     // A good session again, so that its later checks stay quiet.
                     UserCenter.Login("studio_admin", "studio666", out var again);
-                    cut.GetType().GetField("LoginUser", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(cut, again);
+                    SetField(cut, "LoginUser", again);
                     PutAway(cut);
                 }
                 if (changed != null)
@@ -270,12 +273,12 @@ namespace QQGroup.Tests
             {
                 Assert.True(Ui.WaitFor(() => WindowNames().Contains(Window), 20000));
                 Assert.DoesNotContain("登录", WindowNames());
-                Xdo("windowfocus --sync " + Windows().First(w => Xdo("getwindowname " + w) == Window) + " key Return");
+                PressReturnOn(Window);
                 // update.exe is not beside the program here: starting it fails with a message.
                 if (Version != null)
                 {
                     Assert.True(Ui.WaitFor(() => WindowNames().Contains("错误"), 20000));
-                    Xdo("windowfocus --sync " + Windows().First(w => Xdo("getwindowname " + w) == "错误") + " key Return");
+                    PressReturnOn("错误");
                 }
                 Assert.True(program.WaitForExit(20000));
                 Ui.WaitFor(() => File.Exists(AppFixture.ExplorerLog), Website == null ? 500 : 5000);
@@ -292,6 +295,8 @@ namespace QQGroup.Tests
         static string[] Windows() => Xdo("search --onlyvisible --name .").Split('\n').Where(w => w != "").ToArray();
 
         static string[] WindowNames() => Windows().Select(w => Xdo("getwindowname " + w)).ToArray();
+
+        static void PressReturnOn(string Name) => Xdo("windowfocus --sync " + Windows().First(w => Xdo("getwindowname " + w) == Name) + " key Return");
 
         static string Xdo(string Args)
         {
