@@ -37,7 +37,7 @@ namespace QQGroup.AppLogin
         /// Set only by the ShowDialog overload that presets the text boxes; when it is non-empty,
         /// TLogin_Load skips restoring the remembered login so the caller's values are kept.
         /// </summary>
-        private string IsUserName;
+        private string PresetUserName;
         #endregion
         #region 输出属性
         /// <summary>
@@ -186,12 +186,12 @@ namespace QQGroup.AppLogin
         }
 
         /// <summary>
-        /// Presets both text boxes before showing; setting IsUserName first keeps TLogin_Load from
-        /// overwriting them with the remembered login.
+        /// Presets both text boxes before showing; setting PresetUserName first keeps TLogin_Load
+        /// from overwriting them with the remembered login.
         /// </summary>
         public DialogResult ShowDialog(out UserCenter.TUserInfo UserInfo, string UserName, string PassWord)
         {
-            IsUserName = UserName;
+            PresetUserName = UserName;
             this.txt_Username.Text = UserName;
             this.txt_Password.Text = PassWord;
             DialogResult res = base.ShowDialog();
@@ -303,24 +303,24 @@ namespace QQGroup.AppLogin
         {
 
             //*************************************微信验证代码start*********************************************************
-            string Number = "";
-            string thePath = "";
+            string subscribedFlag = "";
+            string deviceCode = "";
             try
             {
-                // A failing device-code or flag lookup sets Number to "1", which skips the
+                // A failing device-code or flag lookup sets subscribedFlag to "1", which skips the
                 // subscription check entirely; "1" is the flag the private Login saves for a
                 // device once its subscription window returned true.
-                thePath = HardDeviceUtils.GetDeviceCode();
-                Number = RegUnit.GetSetting(thePath);
+                deviceCode = HardDeviceUtils.GetDeviceCode();
+                subscribedFlag = RegUnit.GetSetting(deviceCode);
             }
             catch
             {
-                Number = "1";
+                subscribedFlag = "1";
             }
 
             // Only devices without the saved flag are checked; if the service reports status 0
             // (not subscribed), the trial stops unless the subscription window returns true.
-            if (!Number.Equals("1"))
+            if (!subscribedFlag.Equals("1"))
             {
                 //获取该设备是否是第一次登录，如果是，弹出微信登录该设备控制台的登录框
                 OutputForWeiXinSubcribeStatu result = WeiXinAPIUtil.GetDeviceWeiXinSubscribeStatus();
@@ -328,8 +328,8 @@ namespace QQGroup.AppLogin
                 if (0 == result.SubScribeStatus)
                 {
                     WeChat.Login.ChouWindow chouWindow = new WeChat.Login.ChouWindow(result.VeryfyCode, "try", "Test");
-                    bool? isopen = chouWindow.ShowDialog();
-                    if (isopen != true)
+                    bool? passed = chouWindow.ShowDialog();
+                    if (passed != true)
                     {
                         return;
                     }
@@ -490,24 +490,24 @@ namespace QQGroup.AppLogin
                 *微信验证获取用户编号
                 *****************
                 */
-                string thePath = "";
-                string Number = "";
+                string deviceCode = "";
+                string subscribedFlag = "";
                 try
                 {
-                    thePath = HardDeviceUtils.GetDeviceCode();
+                    deviceCode = HardDeviceUtils.GetDeviceCode();
                     // The flag here is keyed by user name, not device; the device code is read as
                     // well so that both flags can be saved once the subscription window succeeds.
-                    Number = RegUnit.GetSetting(UserName);
+                    subscribedFlag = RegUnit.GetSetting(UserName);
                 }
                 catch
                 {
                     // A lookup failure counts as already passed, so the subscription window is
                     // skipped.
-                    Number = "1";
+                    subscribedFlag = "1";
                 }
 
 
-                if (!Number.Equals("1"))
+                if (!subscribedFlag.Equals("1"))
                 {
                     // Only accounts the service reports with SubscribeStatus "0" see the window;
                     // if it does not return true, no flags are saved and it appears again next
@@ -515,9 +515,9 @@ namespace QQGroup.AppLogin
                     if (OutUserInfo.SubscribeStatus == "0")
                     {
                         WeChat.Login.ChouWindow chouWindow = new WeChat.Login.ChouWindow(OutUserInfo.VerifyCode, "user", OutUserInfo);
-                        bool? isopen = chouWindow.ShowDialog();
+                        bool? passed = chouWindow.ShowDialog();
                         //如果没有通过微信登录，则不记录该设备与用户。
-                        if (!isopen==null|| !(bool)isopen)
+                        if (!passed==null|| !(bool)passed)
                         {
 
                         }
@@ -525,7 +525,7 @@ namespace QQGroup.AppLogin
                         {
                             // Marks both the device and the user, so later trial and login checks
                             // skip the window.
-                            RegUnit.SaveSetting(thePath, "1");
+                            RegUnit.SaveSetting(deviceCode, "1");
                             RegUnit.SaveSetting(UserName, "1");
                         }
 
@@ -609,17 +609,17 @@ namespace QQGroup.AppLogin
             try
             {
                 // Restores the remembered login only when no caller preset a user name; a stored
-                // value without an apostrophe makes zh[1] throw after the user name is filled, and
-                // the empty catch leaves the password box blank.
-                if (string.IsNullOrEmpty(IsUserName))
+                // value without an apostrophe makes userAndPassword[1] throw after the user name is
+                // filled, and the empty catch leaves the password box blank.
+                if (string.IsNullOrEmpty(PresetUserName))
                 {
                     string backusernamepassword = GetSetting("bujiaqun");
                     if (!string.IsNullOrEmpty(backusernamepassword))
                     {
 
-                        string[] zh =Strings.Split(backusernamepassword, "'", -1, CompareMethod.Text);
-                        this.txt_Username.Text = zh[0].ToString();
-                        this.txt_Password.Text = UnprotectPassword(zh[1].ToString());
+                        string[] userAndPassword =Strings.Split(backusernamepassword, "'", -1, CompareMethod.Text);
+                        this.txt_Username.Text = userAndPassword[0].ToString();
+                        this.txt_Password.Text = UnprotectPassword(userAndPassword[1].ToString());
                     }
                 }
             }

@@ -161,7 +161,7 @@ namespace QQGroup.AppMain {
             this.menu_EditExportFormat_QQGroup.Name = "menu_EditExportFormat_QQGroup";
             this.menu_EditExportFormat_QQGroup.Size = new System.Drawing.Size(228, 22);
             this.menu_EditExportFormat_QQGroup.Text = "编辑QQ内已有成员导出格式";
-            this.menu_EditExportFormat_QQGroup.Click += new System.EventHandler(this.btn_QQGroupEdit_Click);
+            this.menu_EditExportFormat_QQGroup.Click += new System.EventHandler(this.menu_EditExportFormat_QQGroup_Click);
             // 
             // menu_Help
             // 

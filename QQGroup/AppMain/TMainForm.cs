@@ -429,20 +429,20 @@ namespace QQGroup.AppMain {
                 // one, and item 0 pops up with a 3-minute prompt delay.
                 if (RWXCom.Announce_Pop != null && RWXCom.Announce_Pop.Count > 0) {
                     //检测公告内容，确定还有没有新内容
-                    string starupPath = Application.StartupPath + "\\Res\\AnnContent.txt";
-                    if (System.IO.File.Exists(starupPath)) {
-                        string context = System.IO.File.ReadAllText(starupPath);
+                    string contentPath = Application.StartupPath + "\\Res\\AnnContent.txt";
+                    if (System.IO.File.Exists(contentPath)) {
+                        string context = System.IO.File.ReadAllText(contentPath);
                         foreach (var item in RWXCom.Announce_Pop) {
                             if (!item.Context.Equals(context)) {
-                                System.IO.File.WriteAllText(starupPath, item.Context);
+                                System.IO.File.WriteAllText(contentPath, item.Context);
                             } else {
-                                isShowQR(20000);
+                                ScheduleQR(20000);
                                 return;
                             }
                         }
                     } else {
                         // First run with no file: item 0 is recorded and then shown below.
-                        System.IO.File.WriteAllText(starupPath, RWXCom.Announce_Pop[0].Context);
+                        System.IO.File.WriteAllText(contentPath, RWXCom.Announce_Pop[0].Context);
                     }
 
                     AnnounceItem ai = RWXCom.Announce_Pop[0];
@@ -451,7 +451,7 @@ namespace QQGroup.AppMain {
                     QQGroup.AppMain.SubForm.TAnnouncEment t_Announcement = new SubForm.TAnnouncEment(text, url);
                     t_Announcement.Show();
 
-                    isShowQR(180000);
+                    ScheduleQR(180000);
                 }
             }
         }
@@ -461,7 +461,7 @@ namespace QQGroup.AppMain {
         /// setting stores today's date as yyyy-MM-dd, so the prompt is scheduled at most once per
         /// calendar day.
         /// </summary>
-        private void isShowQR(int Delay) {
+        private void ScheduleQR(int Delay) {
             var subscribeStatus = WeiXinAPIUtil.GetDeviceWeiXinSubscribeStatus();
             if (this.UserName != "Test" && subscribeStatus.SubScribeStatus == 0) {
                 string lastDate = BizQQSend.AppLogin.QR.RegUnit.GetSetting("announcement");
@@ -506,8 +506,8 @@ namespace QQGroup.AppMain {
         /// Sleeps the full delay on its own thread, then blocks that thread in a modal window until
         /// the user closes it.
         /// </summary>
-        private void ShowQR(object Drp) {
-            QR_Para para = Drp as QR_Para;
+        private void ShowQR(object Parameter) {
+            QR_Para para = Parameter as QR_Para;
             System.Threading.Thread.Sleep(para.Delay);
 
             var t_TAnnouncEment = new SubForm.TAnnouncEment("点击进入官方免费提供的“抽奖赠送活动”页面，有机会获得【软件的1年使用权限】或【全套网络营销教程】等礼品...", "", para.VerifyCode);
@@ -555,7 +555,7 @@ namespace QQGroup.AppMain {
             }
         }
         //编辑QQ内已有成员导出格式
-        private void btn_QQGroupEdit_Click(object sender, EventArgs e) {
+        private void menu_EditExportFormat_QQGroup_Click(object sender, EventArgs e) {
             using (TOutputEdit_QQGroup t_TOutputEdit = new TOutputEdit_QQGroup()) {
                 t_TOutputEdit.ShowDialog(this);
             }
@@ -730,9 +730,9 @@ namespace QQGroup.AppMain {
                 case 5:
                     // Passes the custom menu name as the window's caption text together with the
                     // ad link setting.
-                    TProducts t_p = new TProducts(quaravel.PubilcValue.RWXCom.GetOEM("custommenuname"),
+                    TProducts t_Products = new TProducts(quaravel.PubilcValue.RWXCom.GetOEM("custommenuname"),
                         quaravel.PubilcValue.RWXCom.GetOEM("AdLink"));
-                    t_p.Show();
+                    t_Products.Show();
                     break;
                 case 6:
                     menu_Help_Complaints_Click(new object(), new EventArgs());

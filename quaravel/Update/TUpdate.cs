@@ -10,17 +10,17 @@ namespace quaravel.Update
 
     public class TUpdate
     {
-        public const double Var = 1.9;
+        public const double Version = 1.9;
 
         private static string GetUrlText(Uri Uri, Encoding Coding, int TimeOut)
         {
             try
             {
-                HttpWebRequest request1 = (HttpWebRequest) WebRequest.Create(Uri);
-                request1.Timeout = TimeOut * 0x3e8;
-                using (StreamReader reader1 = new StreamReader(request1.GetResponse().GetResponseStream(), Coding))
+                HttpWebRequest request = (HttpWebRequest) WebRequest.Create(Uri);
+                request.Timeout = TimeOut * 0x3e8;
+                using (StreamReader reader = new StreamReader(request.GetResponse().GetResponseStream(), Coding))
                 {
-                    return reader1.ReadToEnd();
+                    return reader.ReadToEnd();
                 }
             }
             catch
@@ -33,16 +33,16 @@ namespace quaravel.Update
         {
             try
             {
-                Process process1 = new Process();
-                process1.StartInfo.FileName = cmd;
-                process1.StartInfo.Arguments = arg;
-                process1.StartInfo.UseShellExecute = false;
-                process1.StartInfo.RedirectStandardInput = false;
-                process1.StartInfo.RedirectStandardOutput = false;
-                process1.StartInfo.RedirectStandardError = false;
-                process1.StartInfo.CreateNoWindow = true;
-                process1.Start();
-                process1.Close();
+                Process process = new Process();
+                process.StartInfo.FileName = cmd;
+                process.StartInfo.Arguments = arg;
+                process.StartInfo.UseShellExecute = false;
+                process.StartInfo.RedirectStandardInput = false;
+                process.StartInfo.RedirectStandardOutput = false;
+                process.StartInfo.RedirectStandardError = false;
+                process.StartInfo.CreateNoWindow = true;
+                process.Start();
+                process.Close();
             }
             catch (Exception ex)
             {
@@ -52,12 +52,12 @@ namespace quaravel.Update
 
         public static void CheckUpdate(int AppID, string WebUrl)
         {
-            string text1 = GetUrlText(new Uri("https://validate.updates.example/ver.asp?softid=qunchengyuan"), Encoding.Default, 0x1e);
-            if ((text1 != null) && (text1 != ""))
+            string newVersion = GetUrlText(new Uri("https://validate.updates.example/ver.asp?softid=qunchengyuan"), Encoding.Default, 0x1e);
+            if ((newVersion != null) && (newVersion != ""))
             {
-                if (Convert.ToDouble(text1, CultureInfo.InvariantCulture) > Var)
+                if (Convert.ToDouble(newVersion, CultureInfo.InvariantCulture) > Version)
                 {
-                    MessageBox.Show(string.Format("软件已升级到 {0} 版，点击确定后软件将自动升级到最新版本。", text1));
+                    MessageBox.Show(string.Format("软件已升级到 {0} 版，点击确定后软件将自动升级到最新版本。", newVersion));
                     try
                     {
                         NetWork.OpenLink(WebUrl);

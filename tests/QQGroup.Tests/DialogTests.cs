@@ -167,13 +167,13 @@ namespace QQGroup.Tests
                 Ui.Run(MainFormTests.Field<ToolStripMenuItem>(main, "menu_EditExportFormat_QQGroup").PerformClick, f =>
                 {
                     Ctl<Button>(f, "Text_btn_InsertVar_Group").PerformClick();
-                    Ctl<CheckBox>(f, "chk_Eamil").Checked = true;
+                    Ctl<CheckBox>(f, "chk_Email").Checked = true;
                     preview = Ctl<TextBox>(f, "Text_txt_Preview").Text;
                     Ctl<Button>(f, "btn_OK").PerformClick();
                 });
                 Ui.Run(() => { using (var f = new TOutputEdit_QQGroup()) f.ShowDialog(); }, f =>
                 {
-                    shown = new[] { Ctl<TextBox>(f, "Text_txt_FormatText").Text, Ctl<CheckBox>(f, "chk_Eamil").Checked.ToString() };
+                    shown = new[] { Ctl<TextBox>(f, "Text_txt_FormatText").Text, Ctl<CheckBox>(f, "chk_Email").Checked.ToString() };
                     f.Close();
                 });
                 Assert.Equal("100001", preview);

@@ -15,22 +15,22 @@ namespace QQGroup.AppMain.SubForm
         /// <summary>
         /// Sets IsQR, which sends a click on the message to the login window with the captcha.
         /// </summary>
-        public TAnnouncEment(string Mag, string Url, string sCaptcha)
+        public TAnnouncEment(string Msg, string Url, string sCaptcha)
         {
             InitializeComponent();
             pictureBox1.Image = Image.FromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Res", "Image", "dsilggdX1.png"));
             label2.Text = string.Format("{0}　V{1:N1}",quaravel.PubilcValue.RWXCom.GetOEM("Title"), 7.5f);
-            m_Message = Mag;
+            m_Message = Msg;
             IsQR = true;
             Captcha = sCaptcha;
         }
 
-        public TAnnouncEment(string Mag, string Url)
+        public TAnnouncEment(string Msg, string Url)
         {
             InitializeComponent();
             pictureBox1.Image = Image.FromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Res", "Image", "dsilggdX1.png"));
             label2.Text = string.Format("{0}　V{1:N1}",quaravel.PubilcValue.RWXCom.GetOEM("Title"), 7.5f);
-            m_Message = Mag;
+            m_Message = Msg;
             m_Url = Url;
         }
 
@@ -112,8 +112,8 @@ namespace QQGroup.AppMain.SubForm
         {
             if (IsQR)
             {
-                WeChat.Login.ChouWindow ct = new WeChat.Login.ChouWindow(Captcha, "user", quaravel.PubilcValue.RWXCom.UserName);
-                ct.Show();
+                WeChat.Login.ChouWindow chouWindow = new WeChat.Login.ChouWindow(Captcha, "user", quaravel.PubilcValue.RWXCom.UserName);
+                chouWindow.Show();
             }
             else
             {

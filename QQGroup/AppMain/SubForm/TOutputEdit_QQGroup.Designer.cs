@@ -21,7 +21,7 @@ namespace QQGroup.AppMain.SubForm
             this.btn_OK = new System.Windows.Forms.Button();
             this.tab_Main = new System.Windows.Forms.TabControl();
             this.tbp_Text = new System.Windows.Forms.TabPage();
-            this.chk_Eamil = new System.Windows.Forms.CheckBox();
+            this.chk_Email = new System.Windows.Forms.CheckBox();
             this.Text_btn_InsertVar_Info = new System.Windows.Forms.Button();
             this.Text_btn_InsertVar_Pid = new System.Windows.Forms.Button();
             this.Text_btn_InsertVar_QQNick = new System.Windows.Forms.Button();
@@ -89,7 +89,7 @@ namespace QQGroup.AppMain.SubForm
             // 
             // tbp_Text
             // 
-            this.tbp_Text.Controls.Add(this.chk_Eamil);
+            this.tbp_Text.Controls.Add(this.chk_Email);
             this.tbp_Text.Controls.Add(this.Text_btn_InsertVar_Info);
             this.tbp_Text.Controls.Add(this.Text_btn_InsertVar_Pid);
             this.tbp_Text.Controls.Add(this.Text_btn_InsertVar_QQNick);
@@ -110,15 +110,15 @@ namespace QQGroup.AppMain.SubForm
             this.tbp_Text.Text = "文本导出格式";
             this.tbp_Text.UseVisualStyleBackColor = true;
             // 
-            // chk_Eamil
+            // chk_Email
             // 
-            this.chk_Eamil.AutoSize = true;
-            this.chk_Eamil.Location = new System.Drawing.Point(376, 33);
-            this.chk_Eamil.Name = "chk_Eamil";
-            this.chk_Eamil.Size = new System.Drawing.Size(96, 16);
-            this.chk_Eamil.TabIndex = 16;
-            this.chk_Eamil.Text = "导出邮件格式";
-            this.chk_Eamil.UseVisualStyleBackColor = true;
+            this.chk_Email.AutoSize = true;
+            this.chk_Email.Location = new System.Drawing.Point(376, 33);
+            this.chk_Email.Name = "chk_Email";
+            this.chk_Email.Size = new System.Drawing.Size(96, 16);
+            this.chk_Email.TabIndex = 16;
+            this.chk_Email.Text = "导出邮件格式";
+            this.chk_Email.UseVisualStyleBackColor = true;
             // 
             // Text_btn_InsertVar_Info
             // 
@@ -478,6 +478,6 @@ namespace QQGroup.AppMain.SubForm
         private System.Windows.Forms.DataGridViewTextBoxColumn Column4;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column5;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column6;
-        private System.Windows.Forms.CheckBox chk_Eamil;
+        private System.Windows.Forms.CheckBox chk_Email;
     }
 }

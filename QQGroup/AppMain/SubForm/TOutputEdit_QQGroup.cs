@@ -18,7 +18,7 @@ namespace QQGroup.AppMain.SubForm
     public partial class TOutputEdit_QQGroup : Form
     {
         /// <summary>
-        /// Read by GetXml and written by RefExcelView.
+        /// Read by GetXml and written by SaveXml.
         /// </summary>
         string filePath = Application.StartupPath + "\\Data\\SettingQQ.xml";
         public TOutputEdit_QQGroup()
@@ -53,17 +53,17 @@ namespace QQGroup.AppMain.SubForm
 
         private void GetXml()
         {
-            UserInfoXml xx = new UserInfoXml();
+            UserInfoXml xml = new UserInfoXml();
             List<string> list = new List<string>();
-            list = xx.DeSerialize<List<string>>(filePath);
+            list = xml.DeSerialize<List<string>>(filePath);
             // Only the exact string "True" checks the box.
             if (list[list.Count-1].ToString()=="True")
             {
-                chk_Eamil.Checked = true;
+                chk_Email.Checked = true;
             }
             else
             {
-                chk_Eamil.Checked = false;
+                chk_Email.Checked = false;
             }
             // Setting Text raises TextChanged, which already builds the preview; the steps below
             // build the same preview again.
@@ -137,7 +137,7 @@ namespace QQGroup.AppMain.SubForm
 
         private void btn_OK_Click(object sender, EventArgs e)
         {
-            RefExcelView();
+            SaveXml();
 
             // Ends the dialog as the Cancel button does, once the settings file is written.
             this.DialogResult = DialogResult.OK;
@@ -145,14 +145,14 @@ namespace QQGroup.AppMain.SubForm
         #endregion
 
         #region Excel
-        private void RefExcelView()
+        private void SaveXml()
         {
-            UserInfoXml xx = new UserInfoXml();
+            UserInfoXml xml = new UserInfoXml();
             List<string> list = new List<string>();
             // Order matches what GetXml reads: layout first, flag last.
             list.Add(Text_txt_FormatText.Text);
-            list.Add(chk_Eamil.Checked.ToString());
-            xx.Serialize<List<string>>(list, filePath);
+            list.Add(chk_Email.Checked.ToString());
+            xml.Serialize<List<string>>(list, filePath);
         }
         #endregion
     }

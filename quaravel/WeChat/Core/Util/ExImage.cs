@@ -115,11 +115,11 @@ namespace quaravel.WeChat.Core.Util
         {
             try
             {
-                MemoryStream str = new MemoryStream();
+                MemoryStream ms = new MemoryStream();
                 byte[] byts = null;
                 // Always re-encodes as JPEG, whatever the source format was.
-                Image.Save(str, System.Drawing.Imaging.ImageFormat.Jpeg);
-                byts = str.ToArray();
+                Image.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+                byts = ms.ToArray();
                 return byts;
             }
             catch
