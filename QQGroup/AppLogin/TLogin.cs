@@ -427,11 +427,9 @@ namespace QQGroup.AppLogin
                 // otherwise from the OEM reglink setting.
                 MsgBox.Show(MsgBox.MsgBoxType.Error, this, "用户不存在。");
                 frmYihaotong frm= new frmYihaotong();
-                RWXComLibrary.APISdk.Model.UCenterOutput.OutputForGetAgentId res = new RWXComLibrary.APISdk.Model.UCenterOutput.OutputForGetAgentId();
                 if (QQGroup.AppObject.Constant.OEM2 == "<OEM_ID>")
                 {
-                    res = RWXComLibrary.APISdk.ServiceAPI.GetAgentIdUtil.GetAgentId(10, UserName, QQGroup.AppObject.Constant.OEM2);
-                    frm.linkReg.Tag = res.RegLink;
+                    frm.linkReg.Tag = RWXComLibrary.APISdk.ServiceAPI.GetAgentIdUtil.GetAgentId(10, UserName, QQGroup.AppObject.Constant.OEM2).RegLink;
                 }
                 else {
                     frm.linkReg.Tag = RWXCom.GetOEM("reglink");
@@ -555,11 +553,9 @@ namespace QQGroup.AppLogin
             {
                 MsgBox.Show(MsgBox.MsgBoxType.Error, this, "用户不存在。");
                 frmYihaotong frm = new frmYihaotong();
-                RWXComLibrary.APISdk.Model.UCenterOutput.OutputForGetAgentId res = new RWXComLibrary.APISdk.Model.UCenterOutput.OutputForGetAgentId();
                 if (QQGroup.AppObject.Constant.OEM2 == "<OEM_ID>")
                 {
-                    res = RWXComLibrary.APISdk.ServiceAPI.GetAgentIdUtil.GetAgentId(10, UserName, QQGroup.AppObject.Constant.OEM2);
-                    frm.linkReg.Tag = res.RegLink;
+                    frm.linkReg.Tag = RWXComLibrary.APISdk.ServiceAPI.GetAgentIdUtil.GetAgentId(10, UserName, QQGroup.AppObject.Constant.OEM2).RegLink;
                 }
                 else
                 {
@@ -618,8 +614,8 @@ namespace QQGroup.AppLogin
                     {
 
                         string[] userAndPassword =Strings.Split(backusernamepassword, "'", -1, CompareMethod.Text);
-                        this.txt_Username.Text = userAndPassword[0].ToString();
-                        this.txt_Password.Text = UnprotectPassword(userAndPassword[1].ToString());
+                        this.txt_Username.Text = userAndPassword[0];
+                        this.txt_Password.Text = UnprotectPassword(userAndPassword[1]);
                     }
                 }
             }

@@ -233,10 +233,9 @@ namespace QQGroup.AppMain {
             int Count = 0;
             TUserInfo TmpUser;
             while (true) {
-                string Ret = null;
                 // The server's answer is a status string, and on "Success" TmpUser carries the
                 // fresh account data.
-                Ret = quaravel.UserCenter.Check(LoginUser.uid, LoginUser.Password, out TmpUser);
+                string Ret = quaravel.UserCenter.Check(LoginUser.uid, LoginUser.Password, out TmpUser);
                 if (Ret == "Not Find UID") {
                     // Retries the login once a second; once more than 30 attempts have been made,
                     // it shows the disconnect warning instead of retrying and goes back to the
@@ -571,7 +570,7 @@ namespace QQGroup.AppMain {
         //投诉建议
         private void menu_Help_Complaints_Click(object sender, EventArgs e) {
             using (TComplaints t_TComplaints = new TComplaints()) {
-                t_TComplaints.ShowDialog((IWin32Window)this);
+                t_TComplaints.ShowDialog(this);
             }
         }
 

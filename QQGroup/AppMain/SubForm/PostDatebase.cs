@@ -26,12 +26,12 @@ namespace QQGroup.AppMain.SubForm
                 request.Timeout = 90000;
             }
 
-            using (System.Net.WebResponse response = (System.Net.WebResponse)request.GetResponse())
+            using (System.Net.WebResponse response = request.GetResponse())
             {
                 System.IO.Stream resStream = response.GetResponseStream();
                 using (System.IO.StreamReader resReader = new System.IO.StreamReader(resStream))
                 {
-                    string resResult = resReader.ReadToEnd();
+                    resReader.ReadToEnd();
                 }
             }
         }

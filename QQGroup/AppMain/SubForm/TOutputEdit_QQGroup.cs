@@ -54,8 +54,7 @@ namespace QQGroup.AppMain.SubForm
         private void GetXml()
         {
             UserInfoXml xml = new UserInfoXml();
-            List<string> list = new List<string>();
-            list = xml.DeSerialize<List<string>>(filePath);
+            List<string> list = xml.DeSerialize<List<string>>(filePath);
             // Only the exact string "True" checks the box.
             if (list[list.Count-1].ToString()=="True")
             {

@@ -116,11 +116,9 @@ namespace quaravel.WeChat.Core.Util
             try
             {
                 MemoryStream ms = new MemoryStream();
-                byte[] byts = null;
                 // Always re-encodes as JPEG, whatever the source format was.
                 Image.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
-                byts = ms.ToArray();
-                return byts;
+                return ms.ToArray();
             }
             catch
             {
@@ -155,8 +153,7 @@ namespace quaravel.WeChat.Core.Util
             // The stream is left open because GDI+ needs it for the whole life of the returned
             // Image.
             MemoryStream stream = new MemoryStream(Bytes);
-            Image iImage = Image.FromStream(stream);
-            return iImage;
+            return Image.FromStream(stream);
         }
         #endregion
     }
