@@ -429,7 +429,7 @@ namespace QQGroup.AppLogin
                 frmYihaotong frm= new frmYihaotong();
                 if (QQGroup.AppObject.Constant.OEM2 == "<OEM_ID>")
                 {
-                    frm.linkReg.Tag = RWXComLibrary.APISdk.ServiceAPI.GetAgentIdUtil.GetAgentId(10, UserName, QQGroup.AppObject.Constant.OEM2).RegLink;
+                    frm.linkReg.Tag = RWXComLibrary.APISdk.ServiceAPI.GetAgentIdUtil.GetAgentId(QQGroup.AppObject.Constant.SoftID, UserName, QQGroup.AppObject.Constant.OEM2).RegLink;
                 }
                 else {
                     frm.linkReg.Tag = RWXCom.GetOEM("reglink");
@@ -555,7 +555,7 @@ namespace QQGroup.AppLogin
                 frmYihaotong frm = new frmYihaotong();
                 if (QQGroup.AppObject.Constant.OEM2 == "<OEM_ID>")
                 {
-                    frm.linkReg.Tag = RWXComLibrary.APISdk.ServiceAPI.GetAgentIdUtil.GetAgentId(10, UserName, QQGroup.AppObject.Constant.OEM2).RegLink;
+                    frm.linkReg.Tag = RWXComLibrary.APISdk.ServiceAPI.GetAgentIdUtil.GetAgentId(QQGroup.AppObject.Constant.SoftID, UserName, QQGroup.AppObject.Constant.OEM2).RegLink;
                 }
                 else
                 {

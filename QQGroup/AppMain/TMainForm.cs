@@ -158,8 +158,8 @@ namespace QQGroup.AppMain {
         private void LoadInterface() {
             Form_LoadTip.SetForm("正在初始化主窗体界面");
             Time.Sleep(200);
-            // The version is a fixed 7.5 formatted with F1, so the title always ends in "V7.5".
-            this.Text = string.Format("{0}　V{1:F1}", maintitle, 7.5); //初始化窗体标题
+            // The version is Constant.SoftVersion formatted with F1, so the title ends in "V7.5".
+            this.Text = string.Format("{0}　V{1:F1}", maintitle, AppObject.Constant.SoftVersion); //初始化窗体标题
             menu_Help_Website.Tag = website;         //初始化官方网站
             menu_Help_Help.Tag = helpurl;
             // The custom button is shown only when its name setting is non-empty and its enable
@@ -420,7 +420,7 @@ namespace QQGroup.AppMain {
             ShowAdTip();
             // Loads a counting page with a fixed id and the brand setting into the hidden browser
             // control.
-            WebCount.Navigate("http://backend.example/ipcount.php?softid=" + 10 + "&from=" + quaravel.PubilcValue.RWXCom.GetOEM("brandi"));
+            WebCount.Navigate("http://backend.example/ipcount.php?softid=" + AppObject.Constant.SoftID + "&from=" + quaravel.PubilcValue.RWXCom.GetOEM("brandi"));
             if (quaravel.PubilcValue.RWXCom.ServiceLoc == EnumerationServerLoc.Mainland) {
                 // Res\AnnContent.txt remembers the last popup text shown. If any popup item equals
                 // it, the prompt is scheduled after 20 s and no popup appears. Otherwise each

@@ -17,7 +17,7 @@ namespace quaravel.Update
             try
             {
                 HttpWebRequest request = (HttpWebRequest) WebRequest.Create(Uri);
-                request.Timeout = TimeOut * 0x3e8;
+                request.Timeout = TimeOut * 1000;
                 using (StreamReader reader = new StreamReader(request.GetResponse().GetResponseStream(), Coding))
                 {
                     return reader.ReadToEnd();
@@ -52,7 +52,7 @@ namespace quaravel.Update
 
         public static void CheckUpdate(int AppID, string WebUrl)
         {
-            string newVersion = GetUrlText(new Uri("https://validate.updates.example/ver.asp?softid=qunchengyuan"), Encoding.Default, 0x1e);
+            string newVersion = GetUrlText(new Uri("https://validate.updates.example/ver.asp?softid=qunchengyuan"), Encoding.Default, 30);
             if ((newVersion != null) && (newVersion != ""))
             {
                 if (Convert.ToDouble(newVersion, CultureInfo.InvariantCulture) > Version)

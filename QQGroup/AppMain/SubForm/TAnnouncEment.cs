@@ -19,7 +19,7 @@ namespace QQGroup.AppMain.SubForm
         {
             InitializeComponent();
             pictureBox1.Image = Image.FromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Res", "Image", "dsilggdX1.png"));
-            label2.Text = string.Format("{0}　V{1:N1}",quaravel.PubilcValue.RWXCom.GetOEM("Title"), 7.5f);
+            label2.Text = string.Format("{0}　V{1:N1}",quaravel.PubilcValue.RWXCom.GetOEM("Title"), AppObject.Constant.SoftVersion);
             m_Message = Msg;
             IsQR = true;
             Captcha = sCaptcha;
@@ -29,7 +29,7 @@ namespace QQGroup.AppMain.SubForm
         {
             InitializeComponent();
             pictureBox1.Image = Image.FromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Res", "Image", "dsilggdX1.png"));
-            label2.Text = string.Format("{0}　V{1:N1}",quaravel.PubilcValue.RWXCom.GetOEM("Title"), 7.5f);
+            label2.Text = string.Format("{0}　V{1:N1}",quaravel.PubilcValue.RWXCom.GetOEM("Title"), AppObject.Constant.SoftVersion);
             m_Message = Msg;
             m_Url = Url;
         }
