@@ -120,7 +120,7 @@ namespace quaravel.WeChat.Core.Util
                 User32.ClientToScreen(HWND, ref pt);
 
                 // 开始截图 
-                IntPtr DC = GDI32.CreateDC("DISPLAY", null, null, new IntPtr(0));// 创建设备描述表
+                IntPtr DC = GDI32.CreateDC("DISPLAY", null, null, IntPtr.Zero);// 创建设备描述表
                 IntPtr dcmem = GDI32.CreateCompatibleDC(DC);
                 IntPtr hbmp = GDI32.CreateCompatibleBitmap(DC, WindowS.Width, WindowS.Height);
 
